@@ -1,0 +1,30 @@
+using UnityEngine;
+public class MenuController : MonoBehaviour 
+{
+	UILabel _totalCoins;
+	public UISprite[] _levleSprites;
+	public Color _newColor;
+	void Start () 
+	{
+	}
+	void Update () 
+	{
+	
+		_totalCoins = GameObject.Find("TotalCoins").GetComponent<UILabel>();
+		_levleSprites = GameObject.Find ("LevelGrid").GetComponentsInChildren<UISprite>();
+
+		if(_totalCoins!=null)
+		{
+			_totalCoins.text = Soomla.Store.StoreInventory.GetItemBalance("currency_weapon").ToString();
+		}
+
+		// Tints level entries 0 through the saved MISSION value inclusive, so MISSION 2 colours
+		// three entries.
+		for(int i=0;i<=PlayerPrefs.GetInt("MISSION");i++)
+		{
+			GameObject _sprite = _levleSprites[i].gameObject;
+			UISprite _panel = _sprite.GetComponent<UISprite>();
+			_panel.color = _newColor;
+		}
+	}
+}
