@@ -105,9 +105,8 @@ public class GUIController : MonoBehaviour {
 	{
 		// While _timeScale1 is false, the game clock is forced back to zero every frame, so
 		// anything else that changes Time.timeScale during pause is overridden on the next frame.
-		// This class only ever writes zero here, never another value.
-		if (!_timeScale1)
-			Time.timeScale = 0;
+		// Once it is true again, the clock runs at normal speed.
+		Time.timeScale = _timeScale1 ? 1 : 0;
 		
 		//adding reward
 		try {
@@ -1107,13 +1106,13 @@ public class GUIController : MonoBehaviour {
 	public void buyRemoveAds()
 	{
 		// A purchase is attempted only while none is owned, so a second tap does not buy again.
-		if(StoreInventory.GetItemBalance("remove_ads")==0)
+		if(StoreInventory.GetItemBalance("no_ads")==0)
 		{
-			// Any exception from the store, including a cancelled purchase, is discarded here, and
-			// the player sees no message.
+			// Any exception from the store is discarded here; the market's answer, such as a
+			// cancelled purchase, reaches the player through ShopStart's market events.
 			try
 			{
-				StoreInventory.BuyItem("remove_ads");
+				StoreInventory.BuyItem("no_ads");
 			}
 			catch(System.Exception)
 			{

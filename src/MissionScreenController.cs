@@ -546,6 +546,17 @@ public class MissionScreenController : MonoBehaviour {
 		}
 		else
 		{
+			// As GUIController.startMission does: Home and the pause menu leave the bases and the
+			// view as the last mission did, and StartMissionNow finds the bases by tag.
+			_gc = GameObject.Find("GeneralScripts").GetComponent<GUIController>();
+			_gc._player.SetActive(true);
+			_loadLevel.Base2.SetActive(true);
+			_loadLevel.Base3.SetActive(true);
+			_loadLevel.Base4.SetActive(true);
+			_loadLevel.Grey_building.SetActive(true);
+			_loadLevel.Orange_tower.SetActive(true);
+			_loadLevel.Base.SetActive(true);
+
 			switch(SceneManager.getMission())
 			{
 			// With gun1 equipped and every stat passing, the mission starts; with neither gun1 nor

@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts the game scene afresh, as a new run of the game would, and ends with the log free
+/// of errors and exceptions.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+	static GameTest() { Scenes.Register(); }
+
+	protected GameTest()
+	{
+		Host.Reset();
+		// Statics outlive a scene; the game clears these when a mission is left, a test may not.
+		SceneManager.setMission(0);
+		Hit_civilian._missionfailed = 0;
+		Hit_Head._headShot = Hit_Head._bossKillsHead = Hit_Body._bodyShot = Hit_Leg._legShot = 0;
+		Siren_Alarm._alarmActivated = Siren_Alarm._oneTimePlay = 0;
+		Enemy.state = Enemy_Stand._instantiateEnemy = Boss_run._missionNineEnd = 0;
+		Host.LoadScene("Shooting_scene");
+		Host.Step(Game.FrameTime);
+	}
+
+	public virtual void Dispose()
+	{
+		Assert.DoesNotContain(Host.Log, line => line.Contains("Exception") || line.StartsWith("Error"));
+	}
+
+	protected static void Click(params string[] buttons)
+	{
+		foreach (string button in buttons)
+			Assert.Empty(Game.Run("click " + button).Where(line => line.StartsWith("No active button")));
+	}
+
+	protected static void Wait(float seconds) { Game.Wait(seconds); }
+
+	protected static void Shoot(string tag, string part)
+	{
+		Assert.True(Game.Aim(tag, part), "nothing tagged " + tag);
+		Click("FireBtn");
+	}
+
+	protected static bool Shown(string name) { return GameObject.Find(name) != null; }
+
+	protected static string Text(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+	protected static int Coins { get { return Soomla.Store.StoreInventory.GetItemBalance("currency_weapon"); } }
+
+	/// <summary>From the menu to the mission's start, then past the start wait.</summary>
+	protected static void StartMission(int mission)
+	{
+		Click("PlayBtn", "MissionsBtn", "Level" + mission + "Btn", "StartBtn");
+		Wait(2.5f);
+	}
+}
