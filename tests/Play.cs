@@ -34,7 +34,7 @@ public abstract class GameTest : IDisposable
 	protected static void Click(params string[] buttons)
 	{
 		foreach (string button in buttons)
-			Assert.Empty(Game.Run("click " + button).Where(line => line.StartsWith("No active button")));
+			Assert.DoesNotContain(Game.Run("click " + button), line => line.StartsWith("No active button"));
 	}
 
 	protected static void Wait(float seconds) { Game.Wait(seconds); }
@@ -48,6 +48,12 @@ public abstract class GameTest : IDisposable
 	protected static bool Shown(string name) { return GameObject.Find(name) != null; }
 
 	protected static string Text(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+	/// <summary>The units with that tag, without their hit parts.</summary>
+	protected static GameObject[] Units(string tag)
+	{
+		return GameObject.FindGameObjectsWithTag(tag).Where(u => u.transform.parent == null || u.transform.parent.tag != tag).ToArray();
+	}
 
 	protected static int Coins { get { return Soomla.Store.StoreInventory.GetItemBalance("currency_weapon"); } }
 
