@@ -57,6 +57,20 @@ public abstract class GameTest : IDisposable
 
 	protected static int Coins { get { return Soomla.Store.StoreInventory.GetItemBalance("currency_weapon"); } }
 
+	/// <summary>A player back for another run, who has reached the mission and owns and equips gun2.</summary>
+	protected static void ReturningPlayerWithGun2(int missionReached)
+	{
+		PlayerPrefs.SetInt("RUN", 1);
+		PlayerPrefs.SetInt("MISSION", missionReached);
+		new WeaponFeatures().setWeaponPrefs();
+		Soomla.Store.StoreInventory.GiveItem("gun1", 1);
+		Soomla.Store.StoreInventory.GiveItem("gun2", 1);
+		Soomla.Store.StoreInventory.EquipVirtualGood("gun2");
+	}
+
+	/// <summary>A shot at a wall that the mission shows.</summary>
+	protected static void Miss() { Shoot(Shown("Base") ? "Base" : "Base3", null); }
+
 	/// <summary>From the menu to the mission's start, then past the start wait.</summary>
 	protected static void StartMission(int mission)
 	{
