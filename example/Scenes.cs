@@ -272,9 +272,8 @@ public static class Scenes
 		sp._standEnemy2 = enemy("StandEnemy2", 0f);
 		sp._runningEnemy1 = enemy("RunningEnemy1", 6f);
 		sp._runningEnemy2 = enemy("RunningEnemy2", 6f);
-		sp._sniperEnemy = sp._standEnemy1;
 
-		sp._boss = sp._boss2 = Prefab("Boss", root => {
+		sp._boss2 = Prefab("Boss", root => {
 			root.tag = "Boss";
 			root.AddComponent<Boss_run>();
 			root.AddComponent<AudioSource>();
@@ -334,8 +333,8 @@ public static class Scenes
 		sp.spawnLevel9_4 = V(120, -10); sp.spawnLevel9_5 = V(120, 10);
 		sp.spawnLevel10_1 = V(90, -30); sp.spawnLevel10_2 = V(100, -15); sp.spawnLevel10_3 = V(110, 0);
 		sp.spawnLevel10_4 = V(100, 15); sp.spawnLevel10_5 = V(90, 30);
-		sp.Oldman = V(60, 40); sp.ManStanding = V(65, -50); sp.Boy = V(70, 55); sp.Office = V(50, -60);
-		sp.civil_3 = V(75, 60); sp.civil_4 = V(55, 65); sp.civil_5 = V(50, -45); sp.civil_6 = V(80, -60);
+		sp.Oldman = V(60, 40); sp.ManStanding = V(65, -50); sp.Boy = V(70, 55);
+		sp.civil_3 = V(75, 60); sp.civil_5 = V(50, -45); sp.civil_6 = V(80, -60);
 		sp.civil_7 = V(85, 65); sp.civil_8 = V(90, -65); sp.civil_9 = V(95, 70); sp.civil_10 = V(100, -70);
 		sp.civil_11 = V(105, 75); sp.civil_12 = V(110, -75); sp.civil_13 = V(45, 50); sp.civil_14 = V(40, -55);
 		sp.civil_15 = V(115, 80); sp.civil_16 = V(120, -80);

@@ -1,5 +1,5 @@
 // Stand-in for the StartApp ad SDK, an ad service: a plain stand-in that shows nothing. It logs the
-// splash and each interstitial it would load or show, and counts the interstitials shown.
+// start, the splash and each interstitial it would load or show, and counts the interstitials shown.
 using UnityEngine;
 
 namespace StartApp
@@ -9,7 +9,7 @@ namespace StartApp
 		/// <summary>Interstitials shown since the process started.</summary>
 		public static int AdsShown;
 
-		public static void init() { }
+		public static void init() { Debug.Log("StartApp: initialised"); }
 
 		public static void showSplash() { Debug.Log("StartApp: splash ad shown"); }
 

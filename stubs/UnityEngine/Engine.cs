@@ -318,7 +318,7 @@ namespace UnityEngine
 			foreach (KeyValuePair<Component, Component> pair in pairs)
 				for (Type t = pair.Key.GetType(); t != typeof(Object); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-						if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsNotSerialized && !f.IsInitOnly)
+						if ((f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsDefined(typeof(NonSerializedAttribute), false) && !f.IsInitOnly)
 							f.SetValue(pair.Value, Remap(f.GetValue(pair.Key), map));
 			copy.name = source.name + "(Clone)";
 			copy.transform.position = position;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): sound, animation, rendering and immediate-mode GUI
-// as plain state. Nothing is heard or drawn: an AudioSource remembers its clip and whether it plays,
+// as plain state. Nothing is heard or drawn: an AudioSource keeps its clip and whether it plays,
 // an Animation the clip it plays, a Renderer its material's texture, GUI.skin its label style.
 
 namespace UnityEngine
@@ -26,21 +26,12 @@ namespace UnityEngine
 		public bool mute;
 		public float pitch = 1f;
 		bool m_Playing;
-		AudioClip m_LastPlayed;
 
 		public bool isPlaying { get { return m_Playing; } }
 
-		public void Play()
-		{
-			m_Playing = clip != null;
-			m_LastPlayed = clip;
-		}
+		public void Play() { m_Playing = clip != null; }
 
-		public void PlayOneShot(AudioClip oneShot)
-		{
-			m_Playing = true;
-			m_LastPlayed = oneShot;
-		}
+		public void PlayOneShot(AudioClip oneShot) { m_Playing = true; }
 
 		/// <summary>Plays the clip from a temporary object at that point, removed a second later.</summary>
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
@@ -52,8 +43,6 @@ namespace UnityEngine
 			source.Play();
 			Object.Destroy(go, 1f);
 		}
-
-		public override string ToString() { return m_LastPlayed != null ? m_LastPlayed.name : "silent"; }
 	}
 
 	public class Animation : Behaviour

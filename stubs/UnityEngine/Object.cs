@@ -54,8 +54,8 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
-			return Engine.Clone(source, original, source.transform.position, source.transform.rotation);
+			Transform t = original is GameObject ? ((GameObject)original).transform : ((Component)original).transform;
+			return Instantiate(original, t.position, t.rotation);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
