@@ -202,8 +202,13 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value)
 		{
-			if (!activeInHierarchy)
-				return;
+			if (activeInHierarchy && !Broadcast(methodName, value))
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+		}
+
+		/// <summary>Calls the method on every script of this object; false when none has it.</summary>
+		internal bool Broadcast(string methodName, object value)
+		{
 			bool received = false;
 			foreach (Component c in components.ToArray())
 			{
@@ -211,8 +216,7 @@ namespace UnityEngine
 				if (b != null && Engine.Call(b, methodName, value))
 					received = true;
 			}
-			if (!received)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			return received;
 		}
 
 		public static GameObject Find(string name)

@@ -162,9 +162,7 @@ namespace UnityEngine
 					body.transform.position = hit.point;
 					body.velocity = Vector3.zero;
 					body.resting = true;
-					foreach (Component c in body.gameObject.components.ToArray())
-						if (c is MonoBehaviour)
-							Engine.Call((MonoBehaviour)c, "OnCollisionEnter", new Collision { collider = hit.collider });
+					body.gameObject.Broadcast("OnCollisionEnter", new Collision { collider = hit.collider });
 				}
 				else
 					body.transform.position = body.transform.position + step;
