@@ -107,7 +107,7 @@ public static class Game
 			Host.Step(FrameTime);
 	}
 
-	/// <summary>The screen: active screens, every active label, the coins and the tagged units.</summary>
+	/// <summary>The screen: active screens, every active label and bar, the coins and the tagged units.</summary>
 	public static List<string> Show()
 	{
 		List<string> lines = new List<string>();
@@ -120,6 +120,9 @@ public static class Game
 		foreach (UILabel label in UnityEngine.Object.FindObjectsOfType(typeof(UILabel)))
 			if (label.enabled)
 				lines.Add("  " + Path(label.transform) + ": " + label.text.Replace("\n", " "));
+		foreach (UIProgressBar bar in UnityEngine.Object.FindObjectsOfType(typeof(UIProgressBar)))
+			if (bar.enabled)
+				lines.Add(string.Format(CultureInfo.InvariantCulture, "  {0}: {1:F2}", Path(bar.transform), bar.value));
 		if (Soomla.Store.StoreInfo.Currencies.Count > 0)
 			lines.Add("Coins: " + Soomla.Store.StoreInventory.GetItemBalance("currency_weapon"));
 		foreach (string tag in new[] { "Player", "Enemy", "Boss", "Civilian", "ArmyTruck", "BossCar", "WalkingPoint" })

@@ -219,7 +219,7 @@ public static class Scenes
 		oc.newArray = new GameObject[] { sp._walkingEnemy1, sp._walkingEnemy2, sp._standEnemy1, sp._standEnemy2, sp._runningEnemy1, sp._runningEnemy2, sp._boss2, level.Player.GetComponentInChildren<Gun>().Shell, siren };
 		oc.arr = new AudioSource[9];
 
-		foreach (GameObject hidden in new[] { weapons, showcase, missions, shop, options, inGame, blood, pause, message })
+		foreach (GameObject hidden in new[] { weapons, showcase, missions, shop, options, inGame, blood, pause, message, gc._videoLine })
 			hidden.SetActive(false);
 	}
 

@@ -394,15 +394,11 @@ using Soomla;
 		public const string MUZZLE2_ITEM_ID = "muzzle2";
 
 
-		/// <summary>
-		/// This level's display name reads as muzzle1's, but its item id and links belong to the
-		/// muzzle2 chain.
-		/// </summary>
 		public static VirtualGood MUZZLE2_UPGRADE_1 = new UpgradeVG (
 			MUZZLE2_ITEM_ID,										// product id
 			"muzzle2_upgrade_2",									// next upgrade virtual id
 			null,											// previous upgrade id
-			"Muzzle1Upgrade2",						// name
+			"Muzzle2Upgrade1",						// name
 			"More Damage Affect!!",				// description
 			"muzzle2_upgrade_1",									// item id
 			new PurchaseWithVirtualItem(WEAPON_CURRENCY_ITEM_ID,30000)	// purchase type

@@ -185,12 +185,14 @@ public class WeaponController : MonoBehaviour {
 		if (StoreInventory.IsVirtualGoodEquipped("gun1"))
 		{
 			// The bars this part does not affect are reset to their saved values and default
-			// color. This undoes a preview left by another part's info button.
+			// color, and so is a bar another part previews by a different step. This undoes a
+			// preview left by another part's info button.
 			_StabilityBarActiveCheck = false;
 			_DamageBarActiveCheck = false;
 			_ClipBarActiveCheck = false;
+			_AccuracyBarActiveCheck = false;
 			
-			
+			_accuracySlider.value = PlayerPrefs.GetFloat("ACCURACY1");
 			_damageSlider.value = PlayerPrefs.GetFloat("DAMAGE1");
 			_clipSlider.value = PlayerPrefs.GetFloat("CLIP1");
 			_stabilitySlider.value = PlayerPrefs.GetFloat("STABILITY1");
@@ -481,12 +483,14 @@ public class WeaponController : MonoBehaviour {
 		}
 		else if (StoreInventory.IsVirtualGoodEquipped("gun2"))
 		{
-			// For gun2, clip, accuracy and zoom are the bars restored here. Stability is left as
-			// is, because this branch previews it.
+			// For gun2, clip, accuracy, zoom and stability, which the body previews by another
+			// step, are the bars restored here.
 			_ClipBarActiveCheck = false;
 			_AccuracyBarActiveCheck = false;
 			_ZoomBarActiveCheck = false;
+			_StabilityBarActiveCheck = false;
 			
+			_stabilitySlider.value = PlayerPrefs.GetFloat("STABILITY2");
 			_accuracySlider.value = PlayerPrefs.GetFloat("ACCURACY2");
 			_zoomSlider.value = PlayerPrefs.GetFloat("ZOOM2");
 			_clipSlider.value = PlayerPrefs.GetFloat("CLIP2");
@@ -752,11 +756,13 @@ public class WeaponController : MonoBehaviour {
 		_buyBtn.isEnabled = true;
 		if (StoreInventory.IsVirtualGoodEquipped("gun1"))
 		{
-			// For gun1, accuracy, damage and stability are not restored here. An earlier preview
-			// on those bars stays, and the guards stop a second bump.
+			// For gun1, accuracy is restored as well, because the scope previews it by another
+			// step. Damage previews by the same step in every part.
 			_ClipBarActiveCheck = false;
 			_ZoomBarActiveCheck = false;
+			_AccuracyBarActiveCheck = false;
 			
+			_accuracySlider.value = PlayerPrefs.GetFloat("ACCURACY1");
 			_zoomSlider.value = PlayerPrefs.GetFloat("ZOOM1");
 			_clipSlider.value = PlayerPrefs.GetFloat("CLIP1");
 			
@@ -837,7 +843,9 @@ public class WeaponController : MonoBehaviour {
 			_ClipBarActiveCheck = false;
 			_ZoomBarActiveCheck = false;
 			_DamageBarActiveCheck = false;
+			_StabilityBarActiveCheck = false;
 			
+			_stabilitySlider.value = PlayerPrefs.GetFloat("STABILITY2");
 			_zoomSlider.value = PlayerPrefs.GetFloat("ZOOM2");
 			_clipSlider.value = PlayerPrefs.GetFloat("CLIP2");
 			_damageSlider.value = PlayerPrefs.GetFloat("DAMAGE2");
@@ -979,11 +987,8 @@ public class WeaponController : MonoBehaviour {
 				}
 				else
 				{	
-					// Passes if any one of the upgrade tiers is affordable, not only the next one.
-					// The store's own upgrade call decides the real charge.
-					if (StoreInventory.CanAfford(WeaponAssets.SCOPE1_UPGRADE_1.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.SCOPE1_UPGRADE_2.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.SCOPE1_UPGRADE_3.ItemId))
+					// Checks the next upgrade, the one whose price the info button showed.
+					if (StoreInventory.CanAfford(_scopeVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("scope1");
 						tempCheck = true;
@@ -1034,9 +1039,7 @@ public class WeaponController : MonoBehaviour {
 				}
 				else
 				{	
-					if (StoreInventory.CanAfford(WeaponAssets.SCOPE2_UPGRADE_1.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.SCOPE2_UPGRADE_2.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.SCOPE2_UPGRADE_3.ItemId))
+					if (StoreInventory.CanAfford(_scopeVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("scope2");
 						tempCheck = true;
@@ -1089,8 +1092,7 @@ public class WeaponController : MonoBehaviour {
 				}
 				else
 				{	
-					if (StoreInventory.CanAfford(WeaponAssets.AMMO1_UPGRADE_1.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.AMMO1_UPGRADE_2.ItemId))
+					if (StoreInventory.CanAfford(_ammoVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("ammo1");
 						tempCheck = true;
@@ -1139,8 +1141,7 @@ public class WeaponController : MonoBehaviour {
 				}
 				else
 				{	
-					if (StoreInventory.CanAfford(WeaponAssets.AMMO2_UPGRADE_1.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.AMMO2_UPGRADE_2.ItemId))
+					if (StoreInventory.CanAfford(_ammoVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("ammo2");
 						tempCheck = true;
@@ -1193,9 +1194,7 @@ public class WeaponController : MonoBehaviour {
 				}
 				else
 				{	
-					if (StoreInventory.CanAfford(WeaponAssets.MUZZLE1_UPGRADE_1.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.MUZZLE1_UPGRADE_2.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.MUZZLE1_UPGRADE_3.ItemId))
+					if (StoreInventory.CanAfford(_muzzleVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("muzzle1");
 						tempCheck = true;
@@ -1246,9 +1245,7 @@ public class WeaponController : MonoBehaviour {
 				}
 				else
 				{	
-					if (StoreInventory.CanAfford(WeaponAssets.MUZZLE2_UPGRADE_1.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.MUZZLE2_UPGRADE_2.ItemId)||
-						StoreInventory.CanAfford(WeaponAssets.MUZZLE2_UPGRADE_3.ItemId))
+					if (StoreInventory.CanAfford(_muzzleVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("muzzle2");
 						tempCheck = true;
@@ -1505,8 +1502,8 @@ public class WeaponController : MonoBehaviour {
 			_buyGunBtn.SetActive(false);
 		}
 		
-		// Switching guns drops any preview coloring and clears the guards, because the bars were
-		// just reloaded from the saved values.
+		// Switching guns drops any preview coloring, clears the guards, because the bars were
+		// just reloaded from the saved values, and leaves nothing to buy, as buyItem does.
 		_damageSprite.color = _oldColor;
 		_clipSprite.color = _oldColor;
 		_stabilitySprite.color = _oldColor;
@@ -1518,6 +1515,8 @@ public class WeaponController : MonoBehaviour {
 		_ClipBarActiveCheck = false;
 		_AccuracyBarActiveCheck = false;
 		_ZoomBarActiveCheck = false;
+		_buyBtn.isEnabled = false;
+		_coinsAmount.text = "0";
 	}
 	
 	[HideInInspector]

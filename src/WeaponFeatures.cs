@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Starting stats of both guns, written on the first run. They sit at WeaponController's highlight
-/// thresholds, and gun1's reach 1.0 with its full upgrade path.
+/// Starting stats of both guns, written on the first run. Gun1's reach 1.0 with its full upgrade
+/// path.
 /// </summary>
 public class WeaponFeatures {
 
@@ -11,7 +11,7 @@ public class WeaponFeatures {
 		PlayerPrefs.SetFloat("ZOOM1", 0.2f);
 		PlayerPrefs.SetFloat("DAMAGE1", 0.1f);
 		PlayerPrefs.SetFloat("CLIP1", 0.3f);
-		PlayerPrefs.SetFloat("STABILITY1", 0.2f);
+		PlayerPrefs.SetFloat("STABILITY1", 0.6f);
 
 		PlayerPrefs.SetFloat("ACCURACY2", 0.4f);
 		PlayerPrefs.SetFloat("ZOOM2", 0.6f);

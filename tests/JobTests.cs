@@ -287,6 +287,7 @@ public class JobTests : GameTest
 	{
 		Click("ShopBtn1", "SafeBtn");
 		Assert.Equal("Purchase Cancelled.!!", Text("MsgLabel"));
+		Assert.False(Shown("VideoLine"));
 		Click("CloseBtn", "RemoveAdsBtn");
 		Assert.Equal("Purchase Cancelled.!!", Text("MsgLabel"));
 		Assert.Equal(0, Coins);

@@ -186,32 +186,51 @@ public class HitRules : GameTest
 public class WeaponRules : GameTest
 {
 	[Fact]
-	public void PartsUpgradeLevelByLevelUntilMaxedOut()
+	public void APartCostsItsShownPriceAndAddsItsStepToTheSavedStatsUntilGun1ReachesMissionSeven()
 	{
 		Click("PlayBtn");
-		StoreInventory.GiveItem("currency_weapon", 5000);
-		Click("ScopeBtn", "BuyBtn", "ScopeBtn");
-		Assert.Equal("9000", Text("CoinLabel"));
+		UISlider accuracy = GameObject.Find("AccuracyBar").GetComponent<UISlider>();
+		Click("BodyBtn", "ScopeBtn");
+		Assert.Equal(0.3f, accuracy.value, 3);
+		Click("BodyBtn");
+		Assert.Equal(0.4f, accuracy.value, 3);
+		StoreInventory.GiveItem("currency_weapon", 5000 + 10000 + 10000);
+		Click("AmmoBtn", "BuyBtn", "AmmoBtn", "BuyBtn", "AmmoBtn");
+		Assert.Equal("15000", Text("CoinLabel"));
 		Click("BuyBtn");
 		Assert.Equal("Don't Have Enough Coins To Do The Upgrade.", Text("MsgLabel"));
+		Assert.True(Shown("VideoLine"));
 		Click("CloseBtn");
-		StoreInventory.GiveItem("currency_weapon", 9000 + 13000 + 17000);
-		foreach (string price in new[] { "9000", "13000", "17000" })
+		StoreInventory.GiveItem("currency_weapon", 5000 + 44000 + 70000 + 75000);
+		foreach (string step in new[] { "Ammo 15000", "Scope 5000", "Scope 9000", "Scope 13000", "Scope 17000",
+			"Muzzle 7000", "Muzzle 14000", "Muzzle 21000", "Muzzle 28000", "Body 30000", "Body 45000" })
 		{
-			Click("ScopeBtn");
-			Assert.Equal(price, Text("CoinLabel"));
+			Click(step.Split(' ')[0] + "Btn");
+			Assert.Equal(step.Split(' ')[1], Text("CoinLabel"));
 			Click("BuyBtn");
 		}
-		Click("ScopeBtn");
-		Assert.Equal("Maxed Out!!", Text("CoinLabel"));
+		foreach (string part in new[] { "AmmoBtn", "ScopeBtn", "MuzzleBtn", "BodyBtn" })
+		{
+			Click(part);
+			Assert.Equal("Maxed Out!!", Text("CoinLabel"));
+		}
+		Assert.Equal(0, Coins);
+
+		StoreInventory.GiveItem("gun2", 1);
+		StoreInventory.GiveItem("currency_weapon", 15000 + 30000 + 25000);
+		Click("Gun2Btn", "EquipGun2Btn", "MuzzleBtn", "BuyBtn", "MuzzleBtn");
+		Assert.Equal("30000", Text("CoinLabel"));
+		Click("BodyBtn", "BuyBtn");
+		Assert.Equal(0.5f, PlayerPrefs.GetFloat("STABILITY2"), 3);
+		Click("BodyBtn", "MuzzleBtn");
+		Assert.Equal(0.6f, GameObject.Find("StabilityBar").GetComponent<UISlider>().value, 3);
+		Click("ScopeBtn", "Gun1Btn");
 		Assert.False(GameObject.Find("BuyBtn").GetComponent<UIButton>().isEnabled);
-		Assert.Equal(0, Coins);
-		Assert.Equal(3, StoreInventory.GetGoodUpgradeLevel("scope1"));
-		Assert.Equal(1f, PlayerPrefs.GetFloat("ZOOM1"), 3);
-		StoreInventory.GiveItem("currency_weapon", 5000 + 10000 + 15000);
-		Click("AmmoBtn", "BuyBtn", "AmmoBtn", "BuyBtn", "AmmoBtn", "BuyBtn", "AmmoBtn");
-		Assert.Equal("Maxed Out!!", Text("CoinLabel"));
-		Assert.Equal(0, Coins);
+		Assert.Equal("0", Text("CoinLabel"));
+
+		PlayerPrefs.SetInt("MISSION", 6);
+		Click("EquipGun1Btn", "MissionsBtn", "Level7Btn", "StartBtn");
+		Assert.True(Shown("UI_InGame"));
 	}
 
 	[Theory]
