@@ -331,7 +331,8 @@ public class GUIController : MonoBehaviour {
 	// Start mission on pause screen restart button
 	public void restartMissionFromPause()
 	{
-		// Set to 1 only on the restart-from-pause path. Start sets it back to 0.
+		// Set to 1 only on the restart-from-pause path. StartMissionNow sets it back to 0, and the
+		// spawner's running routines are stopped below.
 		aaaa = 1;
 		//playing gameplay sound
 		
@@ -395,6 +396,7 @@ public class GUIController : MonoBehaviour {
 		
 		
 		_loadLevel.StartMissionNow ();
+		_spawnPosition.StopAllCoroutines ();
 		_spawnPosition.StartSpawning ();
 		
 		_joystickCheck = true;
@@ -498,6 +500,7 @@ public class GUIController : MonoBehaviour {
 		
 		
 		_loadLevel.StartMissionNow ();
+		_spawnPosition.StopAllCoroutines ();
 		_spawnPosition.StartSpawning ();
 		
 		Ui_missionFailed.SetActive (true);
@@ -600,6 +603,9 @@ public class GUIController : MonoBehaviour {
 		Destroy( GameObject.FindGameObjectWithTag("BossCar"));
 		
 		Destroy (GameObject.FindGameObjectWithTag("ArmyTruck"));
+		if(SceneManager.getMission()==2)
+			Destroy (GameObject.FindGameObjectWithTag("WalkingPoint"));
+		_spawnPosition.StopAllCoroutines ();
 		ScoreManager.Score = 0;
 		Hit_Head._headShot = 0;
 		Hit_Head._bossKillsHead = 0;
@@ -794,7 +800,7 @@ public class GUIController : MonoBehaviour {
 		pauseUI.SetActive (false);
 		menuUI.SetActive(true);
 		shopUI.SetActive (false);
-		
+		x = 0;
 	}
 	
 	

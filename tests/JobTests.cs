@@ -55,9 +55,10 @@ public class JobTests : GameTest
 		Assert.True(Shown("MissionScreen"));
 		Game.Run("key Escape");
 		Assert.True(Shown("WeaponScreen") && !Shown("MissionScreen"));
-		Click("MenuBtn");
-		Assert.True(Shown("Menu"));
-		Assert.Equal(ads + 8, StartAppWrapper.AdsShown);
+		Click("MissionsBtn", "WeaponsBtn", "MenuBtn");
+		Game.Run("key Escape");
+		Assert.True(Shown("Menu") && !Shown("WeaponScreen"));
+		Assert.Equal(ads + 10, StartAppWrapper.AdsShown);
 	}
 
 	[Fact]
@@ -252,7 +253,8 @@ public class JobTests : GameTest
 		Click("PauseBtn", "MainMenuBtn");
 		Assert.True(Shown("Menu"));
 		Assert.Empty(Units("Enemy").Concat(Units("Player")));
-		StartMission(1);
+		Click("PlayBtn", "MissionsBtn", "Level1Btn", "StartBtn");
+		Wait(1f);
 		Click("PauseBtn", "RestartBtn");
 		Wait(2.5f);
 		Assert.Single(Units("Player"));

@@ -121,17 +121,46 @@ public class OutcomeRules : GameTest
 	[Fact]
 	public void NextMissionClearsTheFieldAndReturnsToTheMissionList()
 	{
-		StartMission(1);
+		PlayerPrefs.SetInt("MISSION", 1);
+		StartMission(2);
+		Shoot("Enemy", "Head");
 		Shoot("Enemy", "Head");
 		Wait(4f);
-		Click("Next");
+		Click("LaterBtn", "Next");
 		Assert.Contains("Vungle: video ad played", Host.Log);
 		Assert.True(Shown("MissionScreen") && !Shown("UI_MissionComplete"));
-		Assert.Empty(Units("Civilian"));
+		Assert.Empty(Units("Civilian").Concat(Units("WalkingPoint")));
 		Assert.Equal(0, SceneManager.getMission());
 		Click("Level2Btn", "StartBtn");
 		Wait(2.5f);
 		Assert.Equal(2, Units("Enemy").Length);
+		Assert.Single(Units("WalkingPoint"));
+	}
+
+	[Fact]
+	public void RestartAndNextStopTheRunnersOfMissionFour()
+	{
+		ReturningPlayerWithGun2(3);
+		StartMission(4);
+		KillTenRunners();
+		Click("LaterBtn", "Restart");
+		Wait(5.5f);
+		Assert.Equal(4, Units("Enemy").Length);
+		KillTenRunners();
+		Click("LaterBtn", "Next");
+		Wait(5f);
+		Assert.Empty(Units("Enemy"));
+	}
+
+	static void KillTenRunners()
+	{
+		for (int kill = 0; kill < 10; kill++)
+		{
+			Shoot("Enemy", "Head");
+			Wait(1f);
+		}
+		Wait(3f);
+		Assert.True(Shown("UI_MissionComplete"));
 	}
 }
 

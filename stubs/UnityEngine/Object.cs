@@ -299,6 +299,14 @@ namespace UnityEngine
 			return c;
 		}
 
+		/// <summary>Stops every coroutine this script started.</summary>
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in Engine.coroutines)
+				if (c.owner == this)
+					c.done = true;
+		}
+
 		/// <summary>Calls the method of that name after time seconds of game time.</summary>
 		public void Invoke(string methodName, float time)
 		{
