@@ -7,7 +7,8 @@ public class DamageManager : MonoBehaviour {
 
 	/// <summary>
 	/// Counts the hit and lowers HP. At 0 or below the unit dies once: the player scores the kill,
-	/// the dead body takes its place pushed by the shot, and the unit is removed.
+	/// or for a civilian fails the mission at once, since the civilian's delayed failure goes with
+	/// it; the dead body takes its place pushed by the shot, and the unit is removed.
 	/// </summary>
 	public void ApplyDamage (int damage, Vector3 velocity, float distance, int suffix) {
 		if (HP <= 0) {
@@ -17,7 +18,9 @@ public class DamageManager : MonoBehaviour {
 		HP -= damage;
 		if (HP <= 0) {
 			GameObject player = GameObject.FindWithTag("Player");
-			if (player) {
+			if (gameObject.tag == "Civilian") {
+				Hit_civilian._missionfailed = 2;
+			} else if (player) {
 				player.GetComponent<ScoreManager>().AddScore(suffix, distance);
 			}
 			if (DeadBody) {

@@ -593,8 +593,6 @@ public class Spawn_Position : MonoBehaviour
 		Quaternion spawnRotation = Quaternion.identity;
 
 
-		// Cases 0 to 2 place five enemies and case 3 places four, leaving out spawnLevel10_5. This
-		// gives a roughly one-in-four chance of a smaller group.
 		int _randomNumber = Random.Range(0, 4);
 		
 		switch(_randomNumber) 
@@ -626,6 +624,7 @@ public class Spawn_Position : MonoBehaviour
 						Instantiate (_standEnemy2, spawnPosition2_10, spawnRotation);
 						Instantiate (_standEnemy2, spawnPosition3_10, spawnRotation);
 						Instantiate (_standEnemy1, spawnPosition4_10, spawnRotation);
+						Instantiate (_standEnemy1, spawnPosition5_10, spawnRotation);
 						break;
 		}
 	}

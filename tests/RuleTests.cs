@@ -62,12 +62,30 @@ public class OutcomeRules : GameTest
 		ReturningPlayerWithGun2(9);
 		PlayGamesPlatform.Instance.UnlockedAchievements.Clear();
 		StartMission(10);
+		for (int retry = 0; retry < 3; retry++)
+		{
+			Assert.Equal(5, Units("Enemy").Length);
+			Click("PauseBtn", "RestartBtn");
+			Wait(2.5f);
+		}
 		for (int shot = 0; shot < 5; shot++)
 			Shoot("Enemy", "Head");
 		Wait(4f);
 		Assert.True(Shown("UI_MissionComplete"));
 		Assert.Equal("100,000", Text("Reward Label"));
 		Assert.Contains("YOUR_FINAL_ACHIEVEMENT_ID", PlayGamesPlatform.Instance.UnlockedAchievements);
+	}
+
+	[Fact]
+	public void ACivilianKilledScoresNothingAndFailsTheMission()
+	{
+		StartMission(1);
+		for (int shot = 0; shot < 4; shot++)
+			Shoot("Civilian", "Person");
+		Wait(4f);
+		Assert.True(Shown("UI_MissionFailed"));
+		Assert.Equal(0, Coins);
+		Assert.Equal(0, ScoreManager.Score);
 	}
 
 	[Theory]
