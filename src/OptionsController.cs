@@ -15,7 +15,7 @@ public class OptionsController : MonoBehaviour
 	public GameObject signInBtn;
 	public GameObject signOutBtn;
 	public GameObject _fbSignOut;
-	public static bool _optionsSoundON;
+	public static bool _optionsSoundON = true;
 	public GameObject[] newArray;
 	public AudioSource[] arr;
 	public AudioSource _backgroundAudioSource;
@@ -105,6 +105,7 @@ public class OptionsController : MonoBehaviour
 	/// </summary>
 	public void soundOn()
 	{
+		_optionsSoundON = true;
 		soundOffBtn.SetActive(true);
 		soundOnBtn.SetActive(false);
 		PlayerPrefs.SetInt("SOUND",1);

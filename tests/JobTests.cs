@@ -221,7 +221,6 @@ public class JobTests : GameTest
 	[Fact]
 	public void Pause_StopsTheClockAndEnemySoundUntilResume()
 	{
-		Click("OptionBtn1", "BackBtn");
 		StartMission(1);
 		AudioSource enemy = Units("Enemy")[0].audio;
 		Click("PauseBtn");
@@ -282,6 +281,10 @@ public class JobTests : GameTest
 		Assert.True(GameManager.Instance.Authenticated);
 		Click("BackBtn", "FbLogin", "OptionBtn1", "FbSignOut");
 		Assert.False(SoomlaProfile.IsLoggedIn(Provider.FACEBOOK));
+		Click("BackBtn");
+		StartMission(1);
+		Click("PauseBtn");
+		Assert.True(Units("Enemy")[0].audio.mute);
 	}
 
 	[Fact]

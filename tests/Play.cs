@@ -22,6 +22,7 @@ public abstract class GameTest : IDisposable
 		Hit_Head._headShot = Hit_Head._bossKillsHead = Hit_Body._bodyShot = Hit_Leg._legShot = 0;
 		Siren_Alarm._alarmActivated = Siren_Alarm._oneTimePlay = 0;
 		Enemy.state = Enemy_Stand._instantiateEnemy = Boss_run._missionNineEnd = 0;
+		OptionsController._optionsSoundON = true;
 		Host.LoadScene("Shooting_scene");
 		Host.Step(Game.FrameTime);
 	}
