@@ -1502,8 +1502,8 @@ public class WeaponController : MonoBehaviour {
 			_buyGunBtn.SetActive(false);
 		}
 		
-		// Switching guns drops any preview coloring, clears the guards, because the bars were
-		// just reloaded from the saved values, and leaves nothing to buy, as buyItem does.
+		// Switching guns drops any preview coloring and clears the guards, because the bars were
+		// just reloaded from the saved values. It leaves nothing to buy, as buyItem does.
 		_damageSprite.color = _oldColor;
 		_clipSprite.color = _oldColor;
 		_stabilitySprite.color = _oldColor;
