@@ -497,6 +497,8 @@ public class GUIController : MonoBehaviour {
 		BloodSplash.SetActive (true);
 		_joystickCheck = true;
 		SceneManager.setMission(SceneManager.getMission());
+		homeButton.SetActive (true);
+		nextButton.SetActive (true);
 		
 		
 		_loadLevel.StartMissionNow ();

@@ -177,15 +177,16 @@ public class JobTests : GameTest
 		Assert.Equal("100", Text("Accuracy Label"));
 		Assert.Equal(20000, Coins);
 		Assert.Equal(2, PlayerPrefs.GetInt("MISSION"));
-		Click("LaterBtn");
-		Assert.True(Shown("Home") && !Shown("RateUsScreen"));
 		Click("Restart");
 		Wait(2.5f);
 		Shoot("Enemy", "Head");
 		Shoot("Enemy", "Head");
 		Wait(4f);
+		Assert.True(Shown("RateUsScreen") && !Shown("Home"));
 		Assert.Equal("0", Text("Reward Label"));
 		Assert.Equal(20000, Coins);
+		Click("LaterBtn");
+		Assert.True(Shown("Home") && !Shown("RateUsScreen"));
 	}
 
 	[Fact]
