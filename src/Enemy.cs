@@ -223,6 +223,9 @@ public class Enemy : MonoBehaviour {
 		if (!isGrounded) {
 			// Applied after Move, so this frame's gravity takes effect next frame.
 			fallvelocity -= 90 * GravityMult * Time.deltaTime;
+		} else {
+			// Landed: the next fall starts from rest.
+			fallvelocity = 0;
 		}
 		
 		

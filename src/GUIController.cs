@@ -553,9 +553,13 @@ public class GUIController : MonoBehaviour {
 	//NEXT MISSION
 	public void nextMission()
 	{	
-		// nextMission shows a Vungle ad and returns to mission selection. It does not start a
-		// mission itself: mission 0 and playStart false leave the player on the menus.
-		VungleAndroid.playAd(false,string.Empty);
+		// nextMission shows a Vungle ad unless no_ads is owned, and returns to mission selection.
+		// It does not start a mission itself: mission 0 and playStart false leave the player on
+		// the menus.
+		if(StoreInventory.GetItemBalance("no_ads") <= 0)
+		{
+			VungleAndroid.playAd(false,string.Empty);
+		}
 		//setting on off sound in vungle
 		
 		VungleAndroid.setSoundEnabled(true);

@@ -10,9 +10,11 @@ public class Hit_Body: AS_BulletHiter {
 	public static int _runAnimation;
 	// Use this for initialization
 	void Start () {
-		// Statics are shared by all bodies, so every body's Start resets them.
+		// Statics are shared by all bodies, so every body's Start resets them; the boss kills only
+		// while no shot is counted, so a unit that spawns later keeps a kill.
 		_runAnimation = 0;
-		_bossKillsBody = 0;
+		if (_bodyShot == 0)
+			_bossKillsBody = 0;
 		if (damageManage == null) {
 			damageManage = RootObject.GetComponent<DamageManager>();
 		}

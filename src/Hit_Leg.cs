@@ -10,9 +10,11 @@ public class Hit_Leg: AS_BulletHiter {
 	public static int _runAnimation1;
 	// Use this for initialization
 	void Start () {
-		// Statics are shared by all legs, so every leg's Start resets them.
+		// Statics are shared by all legs, so every leg's Start resets them; the boss kills only
+		// while no shot is counted, so a unit that spawns later keeps a kill.
 		_runAnimation1 = 0;
-		_bossKillsLeg = 0;
+		if (_legShot == 0)
+			_bossKillsLeg = 0;
 		if (damageManage == null) {
 			damageManage = RootObject.GetComponent<DamageManager>();
 		}

@@ -10,7 +10,8 @@ public class MenuController : MonoBehaviour
 	void Update () 
 	{
 	
-		_totalCoins = GameObject.Find("TotalCoins").GetComponent<UILabel>();
+		GameObject _coinsObject = GameObject.Find("TotalCoins");
+		_totalCoins = _coinsObject != null ? _coinsObject.GetComponent<UILabel>() : null;
 		_levleSprites = GameObject.Find ("LevelGrid").GetComponentsInChildren<UISprite>();
 
 		if(_totalCoins!=null)

@@ -88,7 +88,8 @@ public class MissionScreenController : MonoBehaviour {
 	void Update () {
 		// Looked up every frame rather than cached in Start, so the label is found even if it
 		// appears after this screen starts.
-		_totalCoins = GameObject.Find("TotalCoins").GetComponent<UILabel>();
+		GameObject _coinsObject = GameObject.Find("TotalCoins");
+		_totalCoins = _coinsObject != null ? _coinsObject.GetComponent<UILabel>() : null;
 
 		_levleSprites = GameObject.Find("LevelGrid").GetComponentsInChildren<UISprite>();
 

@@ -88,8 +88,9 @@ public class Player_Health : MonoBehaviour {
 		// windows. Mission 10 and the missions with no time limit are handled further down.
 		if (SceneManager.getMission () == 1 || SceneManager.getMission () == 2 || SceneManager.getMission () == 3 || SceneManager.getMission () == 9 || SceneManager.getMission () == 7) {
 			if (ScoreManager._missRatio > 0) {
-				//Calls timeLimit to decrease everytime
-				_timeLimitHealth -= Time.deltaTime;
+				//Calls timeLimit to decrease once a frame, in the repaint pass
+				if (Event.current.type == EventType.Repaint)
+					_timeLimitHealth -= Time.deltaTime;
 				
 				//Depending on Mission, the timer will begin with a different total time thus jumps occur differemtly.
 				// The variables are alike but calculated with a different percentage
@@ -547,8 +548,9 @@ public class Player_Health : MonoBehaviour {
 				
 				else if (SceneManager.getMission () == 7) {
 					if(ScoreManager._bossScore < 1){
-					//In Mission 7 the timer is decreased a second time
-					_timeLimitHealth -= Time.deltaTime;
+					//In Mission 7 the timer is decreased a second time, once a frame as well
+					if (Event.current.type == EventType.Repaint)
+						_timeLimitHealth -= Time.deltaTime;
 					
 					if (_timeLimitHealth < 116 && _timeLimitHealth > 114) {
 						_currentHealth = 90;
@@ -654,8 +656,9 @@ public class Player_Health : MonoBehaviour {
 		//This portion is Mission 10 health that gets registered due to the cutscene
 		if (SceneManager.getMission () == 10) {
 			if (ScoreManager._missRatio > 0) {
-				//Calls timeLimit to decrease everytime
-				_timeLimitHealth -= Time.deltaTime;
+				//Calls timeLimit to decrease once a frame, in the repaint pass
+				if (Event.current.type == EventType.Repaint)
+					_timeLimitHealth -= Time.deltaTime;
 				
 				//Timer left adjustment depending on where I want the actions to occur
 				if (_timeLimitHealth < 118 && _timeLimitHealth > 115) {
@@ -668,7 +671,7 @@ public class Player_Health : MonoBehaviour {
 					BloodSplatter.SetActive(true);
 				}
 				
-				// Inside this window the timer jumps straight to 0. On the next call the
+				// Inside this window the timer jumps straight to 0. On the next frame the
 				// subtraction takes it below 0, which triggers the death branch below.
 				if (_timeLimitHealth < 114 && _timeLimitHealth > 110) {
 					_timeLimitHealth = 0;

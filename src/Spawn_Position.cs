@@ -336,8 +336,8 @@ public class Spawn_Position : MonoBehaviour
 				Vector3 spawnPosition8 = new Vector3 (spawnLevel2_8.x, spawnLevel2_8.y, spawnLevel2_8.z);
 				Quaternion spawnRotation = Quaternion.identity;
 
-			// The int overload of Random.Range excludes the maximum, so this yields 0, 1 or 2.
-			int _randomNumber = Random.Range(0, 3);
+			// The int overload of Random.Range excludes the maximum, so this yields 0 to 3.
+			int _randomNumber = Random.Range(0, 4);
 
 			switch(_randomNumber) 
 			{

@@ -1378,7 +1378,8 @@ public class WeaponController : MonoBehaviour {
 		
 		
 		// All preview guards are cleared, so the next info press bumps the bars again from their
-		// current values.
+		// current values: the saved stats, which the bars hold again below whether or not the
+		// purchase went through.
 		_AccuracyBarActiveCheck = false;
 		_ZoomBarActiveCheck = false;
 		_StabilityBarActiveCheck = false;
@@ -1408,6 +1409,16 @@ public class WeaponController : MonoBehaviour {
 			// Cleared so that a later buyItem without a purchase does not save stale preview
 			// values.
 			tempCheck = false;
+		}
+		else
+		{
+			// Nothing was bought, so the preview is dropped and the equipped gun's saved stats shown.
+			string gun = StoreInventory.IsVirtualGoodEquipped("gun1") ? "1" : "2";
+			_accuracySlider.value = PlayerPrefs.GetFloat("ACCURACY" + gun);
+			_damageSlider.value = PlayerPrefs.GetFloat("DAMAGE" + gun);
+			_clipSlider.value = PlayerPrefs.GetFloat("CLIP" + gun);
+			_stabilitySlider.value = PlayerPrefs.GetFloat("STABILITY" + gun);
+			_zoomSlider.value = PlayerPrefs.GetFloat("ZOOM" + gun);
 		}
 		
 		_damageSprite.color = _oldColor;

@@ -64,7 +64,7 @@ public class JobTests : GameTest
 	[Fact]
 	public void WeaponScreen_APartIsPricedPreviewedAndBoughtOnlyWithTheCoins()
 	{
-		Click("PlayBtn");
+		Click("PlayBtn", "MissionsBtn", "WeaponsBtn");
 		Assert.Equal(1, StoreInventory.GetItemBalance("gun1"));
 		Assert.True(StoreInventory.IsVirtualGoodEquipped("gun1"));
 		Assert.Equal(0.4f, PlayerPrefs.GetFloat("ACCURACY2"));
@@ -78,6 +78,9 @@ public class JobTests : GameTest
 		Click("CloseBtn");
 		Assert.True(Shown("WeaponScreen"));
 		Assert.Equal(0.2f, accuracy.value, 3);
+		Click("ScopeBtn", "BuyBtn");
+		Game.Run("key Escape");
+		Assert.True(Shown("WeaponScreen") && !Shown("MessagePanel"));
 		StoreInventory.GiveItem("currency_weapon", 5000);
 		Click("ScopeBtn", "BuyBtn");
 		Assert.Equal(0, Coins);
@@ -111,7 +114,14 @@ public class JobTests : GameTest
 	public void MissionScreen_UnlocksUpToProgressAndChecksBeforeStarting()
 	{
 		PlayerPrefs.SetInt("MISSION", 3);
-		Click("PlayBtn", "MissionsBtn");
+		GameObject coins = GameObject.Find("TotalCoins");
+		coins.SetActive(false);
+		Click("OptionBtn1", "BackBtn");
+		coins.SetActive(true);
+		Click("PlayBtn");
+		coins.SetActive(false);
+		Click("MissionsBtn");
+		coins.SetActive(true);
 		Assert.True(GameObject.Find("Level4Btn").GetComponent<UIButton>().isEnabled);
 		Assert.False(GameObject.Find("Level5Btn").GetComponent<UIButton>().isEnabled);
 		UISprite[] grid = GameObject.Find("LevelGrid").GetComponentsInChildren<UISprite>();

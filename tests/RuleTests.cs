@@ -51,6 +51,8 @@ public class OutcomeRules : GameTest
 		Assert.Equal(1, ScoreManager._bossScore);
 		for (int shot = 0; shot < 6; shot++)
 			Shoot("Boss", "Body");
+		Enemy_Stand._instantiateEnemy = 1;
+		Wait(0.1f);
 		Assert.Equal(2, ScoreManager._bossScore);
 		Wait(4f);
 		Assert.True(Shown("UI_MissionComplete"));
@@ -360,6 +362,12 @@ public class FieldRules : GameTest
 		float before = Vector3.Distance(enemy.position, point);
 		Wait(1f);
 		Assert.InRange(before - Vector3.Distance(enemy.position, point), 4f, 5.5f);
+		enemy.position += Vector3.up * 20f;
+		Wait(1f);
+		float landed = enemy.position.y;
+		enemy.position += Vector3.up * 20f;
+		Wait(0.1f);
+		Assert.InRange(enemy.position.y - landed, 17f, 20f);
 	}
 
 	[Fact]
@@ -433,6 +441,12 @@ public class StoreRules : GameTest
 		Click("BackBtn", "PlayBtn", "MissionsBtn", "WeaponsBtn", "ShopBtn2", "RemoveAdsBtn", "BackBtn");
 		Assert.Equal(ads, StartAppWrapper.AdsShown);
 		Assert.False(Shown("MessagePanel"));
+		Click("MissionsBtn", "Level1Btn", "StartBtn");
+		Wait(2.5f);
+		Shoot("Enemy", "Head");
+		Wait(4f);
+		Click("Next");
+		Assert.DoesNotContain("Vungle: video ad played", Host.Log);
 	}
 
 	[Fact]

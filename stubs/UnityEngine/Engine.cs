@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine (UnityEngine): the player loop. It keeps the scene's objects, sends
-// Awake, Start, Update, OnGUI and OnCollisionEnter by name as Unity does (a script's exception is
-// logged and the frame goes on), runs coroutines and invokes on the game clock, removes destroyed
-// objects at the end of the frame and loads scenes. Host holds what the editor and the device
-// would do: register and load scenes, step frames, press keys, make prefabs, reset for a test.
+// Awake, Start, Update, OnGUI (a layout and a repaint pass a frame) and OnCollisionEnter by name as
+// Unity does (a script's exception is logged and the frame goes on), runs coroutines and invokes on
+// the game clock, removes destroyed objects at the end of the frame and loads scenes. Host holds
+// what the editor and the device would do: register and load scenes, step frames, press keys, make
+// prefabs, reset for a test.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -216,9 +217,13 @@ namespace UnityEngine
 					Call(i.owner, i.method, null);
 				}
 
-			foreach (MonoBehaviour b in behaviours.ToArray())
-				if (Ready(b))
-					Call(b, "OnGUI", null);
+			foreach (EventType pass in new[] { EventType.Layout, EventType.Repaint })
+			{
+				Event.current = new Event { type = pass };
+				foreach (MonoBehaviour b in behaviours.ToArray())
+					if (Ready(b))
+						Call(b, "OnGUI", null);
+			}
 
 			if (loading != null)
 			{

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): sound, animation, rendering and immediate-mode GUI
 // as plain state. Nothing is heard or drawn: an AudioSource keeps its clip and whether it plays,
-// an Animation the clip it plays, a Renderer its material's texture, GUI.skin its label style.
+// an Animation the clip it plays, a Renderer its material's texture, GUI.skin its label style, and
+// Event.current the pass OnGUI runs for.
 
 namespace UnityEngine
 {
@@ -84,5 +85,14 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static GUISkin skin = new GUISkin();
+	}
+
+	public enum EventType { Layout, Repaint }
+
+	/// <summary>The GUI event that OnGUI is called for: each frame a layout pass, then a repaint pass.</summary>
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
 	}
 }
