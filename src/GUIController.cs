@@ -56,7 +56,7 @@ public class GUIController : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{   Sm = GameObject.Find ("SpawnPosition");
-		aaaa = 0;
+		restartFromPause = 0;
 		_timeScale1 = true;
 		audiosource = GetComponent<AudioSource> ();
 		//setting ui background sound
@@ -149,10 +149,10 @@ public class GUIController : MonoBehaviour {
 			{
 				// GameObject.Find returns only active objects, so a null result means the upgrade
 				// button is already hidden.
-				GameObject temp3 = GameObject.Find("UpgradeBtn");
-				if(temp3 != null)
+				GameObject _upgradeBtn = GameObject.Find("UpgradeBtn");
+				if(_upgradeBtn != null)
 				{
-					temp3.SetActive(false);
+					_upgradeBtn.SetActive(false);
 				}
 				weaponUI.SetActive(true);
 				weaponScene.SetActive(true);
@@ -333,7 +333,7 @@ public class GUIController : MonoBehaviour {
 	{
 		// Set to 1 only on the restart-from-pause path. StartMissionNow sets it back to 0, and the
 		// spawner's running routines are stopped below.
-		aaaa = 1;
+		restartFromPause = 1;
 		//playing gameplay sound
 		
 		audiosource.audio.clip = _gameplaySound;
@@ -674,12 +674,12 @@ public class GUIController : MonoBehaviour {
 		{
 			// Enemy audio sources are cached so resume can unmute exactly these. Enemies spawned
 			// during the pause are not in the array.
-			GameObject[] _enemyaeerarr= GameObject.FindGameObjectsWithTag("Enemy");
-			_arraylength = _enemyaeerarr.Length;
+			GameObject[] _enemyarray= GameObject.FindGameObjectsWithTag("Enemy");
+			_arraylength = _enemyarray.Length;
 			_audiosourceArray = new AudioSource[_arraylength];
 			for(int i=0;i<_arraylength;i++)
 			{
-				_audiosourceArray[i] = _enemyaeerarr[i].GetComponent<AudioSource>();
+				_audiosourceArray[i] = _enemyarray[i].GetComponent<AudioSource>();
 				_audiosourceArray[i].mute = true;
 			}
 		}
@@ -813,10 +813,10 @@ public class GUIController : MonoBehaviour {
 	//Back to Weapons Scream
 	public void backToWeapons()
 	{
-		GameObject temp = GameObject.Find("UpgradeBtn");
+		GameObject _upgradeBtn = GameObject.Find("UpgradeBtn");
 		
-		if(temp!=null)
-			temp.SetActive(false);
+		if(_upgradeBtn!=null)
+			_upgradeBtn.SetActive(false);
 		
 		weaponUI.SetActive(true);
 		weaponScene.SetActive(true);
@@ -1199,11 +1199,11 @@ public class GUIController : MonoBehaviour {
 	
 	
 	
-	public void showMsg(string p)
+	public void showMsg(string msg)
 	{
 		_MsgUI.SetActive(true);
 		_msgLabel = GameObject.Find("MsgLabel").GetComponent<UILabel>();
-		_msgLabel.text = p;
+		_msgLabel.text = msg;
 	}
 	public void hidewMsg()
 	{
@@ -1320,7 +1320,7 @@ public class GUIController : MonoBehaviour {
 	}
 	
 	
-	public static int aaaa ;
+	public static int restartFromPause ;
 	
 	
 }

@@ -30,7 +30,7 @@ public class Load_Level : MonoBehaviour {
 	/// </summary>
 	public void StartMissionNow () {
 
-		GUIController.aaaa = 0;
+		GUIController.restartFromPause = 0;
 		if(SceneManager.getMission ()!=0){
 		    //prazne baze (misija1, 2)
 			if(SceneManager.getMission() ==1 || SceneManager.getMission()==2){

@@ -20,9 +20,9 @@ public class Player_Health : MonoBehaviour {
 	private int _playOncePlayerDeath;
 	
 	//datas to display the quit button
-	private static float center_m1;
-	private static float x_m1;
-	private static float y_m1;
+	private static float center_quit;
+	private static float x_quit;
+	private static float y_quit;
 	private bool _showButton1;
 	//datas to display the normal gui
 	private static float center_health;
@@ -44,17 +44,17 @@ public class Player_Health : MonoBehaviour {
 		_healthBar = GameObject.Find("HealthProgress").GetComponent<UIProgressBar>();
 		BloodSplatter = GameObject.Find ("Blood Splash");
 		
-		// _m1 button size and positions 
-		center_m1 = Screen.width*0.1f / 2;	//Half the size of the button
+		// quit button size and positions 
+		center_quit = Screen.width*0.1f / 2;	//Half the size of the button
 		// For a 1000 px wide screen the button is 100 px wide, so x = 800 - 50 = 750.
-		x_m1 = Screen.width * 0.8f - center_m1;	//absolute position of x with 80% to the right
-		y_m1 = Screen.height * 0.5f - center_m1;
+		x_quit = Screen.width * 0.8f - center_quit;	//absolute position of x with 80% to the right
+		y_quit = Screen.height * 0.5f - center_quit;
 		
 		center_health = Screen.width*0.2f / 2;	//Half the size of the button
 		x_health = Screen.width * 0.9f - center_health;	
-		// This uses center_m1, the quit button's half width, not center_health, so the offset is
+		// This uses center_quit, the quit button's half width, not center_health, so the offset is
 		// 5% of screen width.
-		y_health = Screen.height * 0.1f - center_m1;
+		y_health = Screen.height * 0.1f - center_quit;
 		
 		BloodSplatter.SetActive(false);
 		

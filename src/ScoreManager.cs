@@ -15,7 +15,7 @@ public class ScoreManager : MonoBehaviour
 		public float BestDistance = 0;
 
 		private float lastestDistance;
-		private float timeTemp;
+		private float showdistanceTime;
 		private bool showdistance;
 		private int scorePlus;
 		public GameObject Player;
@@ -86,7 +86,7 @@ public class ScoreManager : MonoBehaviour
 		{
 				_civilianCheck = Hit_civilian._missionfailed;
 
-				if (showdistance && Time.time >= timeTemp + 3f) {
+				if (showdistance && Time.time >= showdistanceTime + 3f) {
 						showdistance = false;
 				}
 				// The countdown stops once loadLevel or loadLevel2 sets _checkTimer to 1, freezing
@@ -274,7 +274,7 @@ public class ScoreManager : MonoBehaviour
 				}
 
 				showdistance = true;
-				timeTemp = Time.time;	
+				showdistanceTime = Time.time;	
 		}
 
 		/// <summary>

@@ -9,9 +9,9 @@ public class Spawn_Position : MonoBehaviour
 {
 	/// <summary>
 	/// This is static, so it is shared by every Spawn_Position and outlives scene reloads.
-	/// StartSpawning sets it per mission, and Update forces it to 0 while GUIController.aaaa is 1.
-	/// The wave loops read it on every pass, so zeroing it ends a running loop after its current
-	/// spawn.
+	/// StartSpawning sets it per mission, and Update forces it to 0 while
+	/// GUIController.restartFromPause is 1. The wave loops read it on every pass, so zeroing it ends
+	/// a running loop after its current spawn.
 	/// </summary>
 	public static int _hazardCount;
 	public int _civilianCount;
@@ -245,7 +245,7 @@ public class Spawn_Position : MonoBehaviour
 		// Zeroing the count does not stop coroutines that are already running. It only makes their
 		// for-loops exit at the next check. Routines that spawn a fixed set are unaffected once
 		// their delay has ended.
-		if(GUIController.aaaa == 1)
+		if(GUIController.restartFromPause == 1)
 		{
 			_hazardCount = 0;
 		}

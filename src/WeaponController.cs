@@ -914,7 +914,7 @@ public class WeaponController : MonoBehaviour {
 			}
 		}
 	}
-	bool tempCheck;
+	bool _purchaseCheck;
 	
 	public Texture _brown;
 	public Texture _black;
@@ -959,9 +959,9 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford("scope1"))
 					{
 						StoreInventory.BuyItem("scope1");
-						// tempCheck marks that a purchase happened, so the bar values further down
-						// get written to PlayerPrefs.
-						tempCheck = true;
+						// _purchaseCheck marks that a purchase happened, so the bar values further
+						// down get written to PlayerPrefs.
+						_purchaseCheck = true;
 						// The scale tweens restart from the beginning, so the affected bars pulse
 						// again on every purchase.
 						_accuracyTweener.ResetToBeginning();
@@ -973,8 +973,8 @@ public class WeaponController : MonoBehaviour {
 					{			
 						// Failure path: shows the message and the video line from GUIController,
 						// hides "Scene" and this screen, and raises weaponScreenCheck for whatever
-						// reopens the screen. The bars still hold the preview, but with tempCheck
-						// false it is not saved.
+						// reopens the screen. The bars still hold the preview, but with
+						// _purchaseCheck false it is not saved.
 						_gc = GameObject.Find("GeneralScripts").GetComponent<GUIController>();
 						_gc.showMsg("Don't Have Enough Coins To Do The Upgrade.");
 						_gc._videoLine.SetActive(true);
@@ -982,7 +982,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -991,7 +991,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(_scopeVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("scope1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_zoomTweener.ResetToBeginning();
 						_accuracyTweener.enabled = true;
@@ -1006,7 +1006,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				
@@ -1019,7 +1019,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford("scope2"))
 					{
 						StoreInventory.BuyItem("scope2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_zoomTweener.ResetToBeginning();
 						_accuracyTweener.enabled = true;
@@ -1034,7 +1034,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1042,7 +1042,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(_scopeVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("scope2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_zoomTweener.ResetToBeginning();
 						_accuracyTweener.enabled = true;
@@ -1057,7 +1057,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1072,7 +1072,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford("ammo1"))
 					{
 						StoreInventory.BuyItem("ammo1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_clipTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1087,7 +1087,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1095,7 +1095,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(_ammoVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("ammo1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_clipTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1110,7 +1110,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1121,7 +1121,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford("ammo2"))
 					{
 						StoreInventory.BuyItem("ammo2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_clipTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1136,7 +1136,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1144,7 +1144,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(_ammoVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("ammo2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_clipTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1159,7 +1159,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1174,7 +1174,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford("muzzle1"))
 					{
 						StoreInventory.BuyItem("muzzle1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_clipTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1189,7 +1189,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1197,7 +1197,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(_muzzleVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("muzzle1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_clipTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1212,7 +1212,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1225,7 +1225,7 @@ public class WeaponController : MonoBehaviour {
 						StoreInventory.BuyItem("muzzle2");
 						// Gun2's muzzle animates stability and damage, matching what
 						// muzzleInformation previews for gun2.
-						tempCheck = true;
+						_purchaseCheck = true;
 						_stabilityTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1240,7 +1240,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1248,7 +1248,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(_muzzleVirtualGood.ItemId))
 					{
 						StoreInventory.UpgradeGood("muzzle2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_stabilityTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
 						_damageTweener.enabled = true;
@@ -1263,7 +1263,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1278,7 +1278,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford("body1"))
 					{
 						StoreInventory.BuyItem("body1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_stabilityTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
@@ -1295,7 +1295,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1303,7 +1303,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(WeaponAssets.BODY1_UPGRADE_1.ItemId))
 					{
 						StoreInventory.UpgradeGood("body1");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_stabilityTweener.ResetToBeginning();
 						_damageTweener.ResetToBeginning();
@@ -1320,7 +1320,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1332,7 +1332,7 @@ public class WeaponController : MonoBehaviour {
 					{
 						// Gun2's body animates only accuracy and stability, matching its preview.
 						StoreInventory.BuyItem("body2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_stabilityTweener.ResetToBeginning();
 						_accuracyTweener.enabled = true;
@@ -1347,7 +1347,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 				else
@@ -1355,7 +1355,7 @@ public class WeaponController : MonoBehaviour {
 					if (StoreInventory.CanAfford(WeaponAssets.BODY2_UPGRADE_1.ItemId))
 					{
 						StoreInventory.UpgradeGood("body2");
-						tempCheck = true;
+						_purchaseCheck = true;
 						_accuracyTweener.ResetToBeginning();
 						_stabilityTweener.ResetToBeginning();
 						_accuracyTweener.enabled = true;
@@ -1370,7 +1370,7 @@ public class WeaponController : MonoBehaviour {
 						_tempScene.SetActive(false);
 						weaponScreenCheck = true;
 						gameObject.SetActive(false);
-						tempCheck = false;
+						_purchaseCheck = false;
 					}
 				}
 			}
@@ -1388,7 +1388,7 @@ public class WeaponController : MonoBehaviour {
 		
 		// The bar values, including the preview added by the info method, become the saved stats
 		// of the equipped gun. This is how an upgrade's effect is stored.
-		if (tempCheck)
+		if (_purchaseCheck)
 		{
 			if(StoreInventory.IsVirtualGoodEquipped("gun1"))
 			{
@@ -1408,7 +1408,7 @@ public class WeaponController : MonoBehaviour {
 			}
 			// Cleared so that a later buyItem without a purchase does not save stale preview
 			// values.
-			tempCheck = false;
+			_purchaseCheck = false;
 		}
 		else
 		{
