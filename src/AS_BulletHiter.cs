@@ -18,9 +18,8 @@ public class AS_BulletHiter : MonoBehaviour {
 
 	public virtual void OnHit (RaycastHit hit, AS_Bullet bullet) {
 		if (ParticleHit) {
-			GameObject TmpPART = (GameObject)Instantiate(ParticleHit, hit.point, transform.rotation);
 			// Each hit effect is removed 3 seconds after it spawns.
-			Destroy(TmpPART, 3);
+			Destroy(Instantiate(ParticleHit, hit.point, transform.rotation), 3);
 		}
 	}
 

@@ -23,9 +23,7 @@ public class MenuController : MonoBehaviour
 		// three entries.
 		for(int i=0;i<=PlayerPrefs.GetInt("MISSION");i++)
 		{
-			GameObject _sprite = _levleSprites[i].gameObject;
-			UISprite _panel = _sprite.GetComponent<UISprite>();
-			_panel.color = _newColor;
+			_levleSprites[i].color = _newColor;
 		}
 	}
 }

@@ -50,8 +50,7 @@ public class MissionCompleteController : MonoBehaviour
 				_fbShare.SetActive(false);
 			}
 			
-			bool authenticated = GameManager.Instance.Authenticated;
-			if(authenticated)
+			if(GameManager.Instance.Authenticated)
 			{
 				_leaderBtn.SetActive(true);
 			}

@@ -97,18 +97,14 @@ public class MissionScreenController : MonoBehaviour {
 		{
 			// The shown balance is the Soomla store currency "currency_weapon", read fresh each
 			// frame so purchases show at once.
-			int ggg = Soomla.Store.StoreInventory.GetItemBalance("currency_weapon");
-			
-			_totalCoins.text = ggg.ToString();
+			_totalCoins.text = Soomla.Store.StoreInventory.GetItemBalance("currency_weapon").ToString();
 		}
 
 		// Inclusive bound: a saved "MISSION" of 2 tints sprites 0, 1 and 2, so one more sprite
 		// than the saved value; an unset key gives 0 and tints only the first.
 		for(int i = 0; i <= PlayerPrefs.GetInt("MISSION"); i++)
 		{
-			GameObject _tempObj = _levleSprites[i].gameObject;
-			UISprite _tempSprite = _tempObj.GetComponent<UISprite>();
-			_tempSprite.color = _newColor;
+			_levleSprites[i].color = _newColor;
 		}
 
 		// Mission 0 means none selected yet, so the detail labels are blanked.
@@ -133,11 +129,8 @@ public class MissionScreenController : MonoBehaviour {
 	{
 		for(int i = 0; i <= PlayerPrefs.GetInt("MISSION"); i++)
 		{
-			UIButton _tempObj = _levelBtns[i].GetComponent<UIButton>();
-			UILabel _tempLevelBtn = _levelBtns[i].GetComponentInChildren<UILabel>();
-
-			_tempObj.isEnabled = true;
-			_tempLevelBtn.enabled = true;
+			_levelBtns[i].GetComponent<UIButton>().isEnabled = true;
+			_levelBtns[i].GetComponentInChildren<UILabel>().enabled = true;
 		}
 	}
 
@@ -146,12 +139,10 @@ public class MissionScreenController : MonoBehaviour {
 	/// </summary>
 	void disableAllBtns()
 	{
-		foreach(GameObject _tempbobj in _levelBtns)
+		foreach(GameObject _levelBtn in _levelBtns)
 		{
-			UIButton _tempObj = _tempbobj.GetComponent<UIButton>();
-			UILabel _tempLevelBtn = _tempbobj.GetComponentInChildren<UILabel>();
-			_tempObj.isEnabled = false;
-			_tempLevelBtn.enabled = false; 
+			_levelBtn.GetComponent<UIButton>().isEnabled = false;
+			_levelBtn.GetComponentInChildren<UILabel>().enabled = false;
 		}
 	}
 

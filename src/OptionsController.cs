@@ -71,15 +71,12 @@ public class OptionsController : MonoBehaviour
 		
 		for(int i=0;i<=PlayerPrefs.GetInt("MISSION");i++)
 		{
-			GameObject _sprite = _levleSprites[i].gameObject;
-			UISprite _panel = _sprite.GetComponent<UISprite>();
-			_panel.color = _newColor;
+			_levleSprites[i].color = _newColor;
 		}
 
 		// The game-service and social sign-out buttons are re-toggled every frame, so they follow
 		// sign-in changes made elsewhere.
-		bool authenticated = GameManager.Instance.Authenticated;
-		if(authenticated)
+		if(GameManager.Instance.Authenticated)
 		{
 			signOutBtn.SetActive(true);
 			signInBtn.SetActive(false);

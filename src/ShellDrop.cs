@@ -29,9 +29,8 @@ public class ShellDrop : MonoBehaviour
 		}
 		if(ParticleHit)
 		{
-			GameObject TmpPART = (GameObject)Instantiate(ParticleHit, this.transform.position, this.transform.rotation);
 			// Each hit effect is removed 3 seconds after it spawns.
-			Destroy(TmpPART,3);
+			Destroy(Instantiate(ParticleHit, this.transform.position, this.transform.rotation),3);
 		}
 	}
 }

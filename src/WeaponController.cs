@@ -145,9 +145,7 @@ public class WeaponController : MonoBehaviour {
 		_levleSprites = GameObject.Find("LevelGrid").GetComponentsInChildren<UISprite>();
 		for (int i=0; i<=PlayerPrefs.GetInt("MISSION"); i++)
 		{
-			GameObject tempMission = _levleSprites[i].gameObject;
-			UISprite tempspritemissions = tempMission.GetComponent<UISprite>();
-			tempspritemissions.color = _newColor;
+			_levleSprites[i].color = _newColor;
 		}
 	}
 	
