@@ -48,9 +48,7 @@ public class Load_Level : MonoBehaviour {
 				GameObject.FindWithTag("Base4").SetActive(false);
 				
 				
-				Vector3 spawnPos1 = new Vector3(_playerSpawnPosition.x, _playerSpawnPosition.y, _playerSpawnPosition.z);
-				Quaternion rotationRot1 = Quaternion.Euler(0, 80, 0);
-				Object.Instantiate(Player, spawnPos1, rotationRot1);
+				Object.Instantiate(Player, _playerSpawnPosition, Quaternion.Euler(0, 80, 0));
 				// Enemies read _missRatio when deciding whether to fire, so clearing it here means
 				// no mission starts with enemies firing because of it.
 				ScoreManager._missRatio = 0;
@@ -68,9 +66,7 @@ public class Load_Level : MonoBehaviour {
 				GameObject.FindWithTag("Base").SetActive(false);
 				GameObject.FindWithTag("Base2").SetActive(false);
 				
-				Vector3 spawnPos2 = new Vector3(_playerSpawnPosition2.x, _playerSpawnPosition2.y, _playerSpawnPosition2.z);
-				Quaternion rotationRot2 = Quaternion.Euler(0, 70, 0);
-				Object.Instantiate(Player, spawnPos2, rotationRot2);
+				Object.Instantiate(Player, _playerSpawnPosition2, Quaternion.Euler(0, 70, 0));
 				ScoreManager._missRatio = 0;
 			}
 			
@@ -85,9 +81,7 @@ public class Load_Level : MonoBehaviour {
 				audiosource.volume = 0.2f;
 				audiosource.Play();
 				
-				Vector3 spawnPos3 = new Vector3(_playerSpawnPosition3.x, _playerSpawnPosition3.y, _playerSpawnPosition3.z);
-				Quaternion rotationRot3 = Quaternion.Euler(0, 60, 0);
-				Object.Instantiate(Player, spawnPos3, rotationRot3);
+				Object.Instantiate(Player, _playerSpawnPosition3, Quaternion.Euler(0, 60, 0));
 				ScoreManager._missRatio = 0;
 			}
 			
@@ -101,9 +95,7 @@ public class Load_Level : MonoBehaviour {
 				GameObject.FindWithTag("Base").SetActive(false);
 				GameObject.FindWithTag("Base4").SetActive(false);
 				
-				Vector3 spawnPos3 = new Vector3(_playerSpawnPosition3.x, _playerSpawnPosition3.y, _playerSpawnPosition3.z);
-				Quaternion rotationRot3 = Quaternion.Euler(0, 60, 0);
-				Object.Instantiate(Player, spawnPos3, rotationRot3);
+				Object.Instantiate(Player, _playerSpawnPosition3, Quaternion.Euler(0, 60, 0));
 				ScoreManager._missRatio = 0;
 			}
 			
@@ -122,9 +114,7 @@ public class Load_Level : MonoBehaviour {
 				GameObject.FindWithTag("Base4").SetActive(false);
 				
 				
-				Vector3 spawnPos1 = new Vector3(_playerSpawnPosition.x, _playerSpawnPosition.y, _playerSpawnPosition.z);
-				Quaternion rotationRot1 = Quaternion.Euler(0, 80, 0);
-				Object.Instantiate(Player, spawnPos1, rotationRot1);
+				Object.Instantiate(Player, _playerSpawnPosition, Quaternion.Euler(0, 80, 0));
 				ScoreManager._missRatio = 0;
 			}
 			
@@ -138,15 +128,11 @@ public class Load_Level : MonoBehaviour {
 				GameObject.FindWithTag("Base").SetActive(false);
 				GameObject.FindWithTag("Base4").SetActive(false);
 				
-				Vector3 spawnPos3 = new Vector3(_playerSpawnPosition3.x, _playerSpawnPosition3.y, _playerSpawnPosition3.z);
 				// Yaw 55 here, against 60 for missions 4, 5 and 7.
-				Quaternion rotationRot3 = Quaternion.Euler(0, 55, 0);
-				Object.Instantiate(Player, spawnPos3, rotationRot3);
+				Object.Instantiate(Player, _playerSpawnPosition3, Quaternion.Euler(0, 55, 0));
 				
 				// Only mission 8 spawns the truck, facing yaw -90.
-				Vector3 spawnPos4 = new Vector3(_truckSpawnPosition.x, _truckSpawnPosition.y, _truckSpawnPosition.z);
-				Quaternion rotationRot4 = Quaternion.Euler(0, -90, 0);
-				Object.Instantiate(Truck, spawnPos4, rotationRot4);
+				Object.Instantiate(Truck, _truckSpawnPosition, Quaternion.Euler(0, -90, 0));
 				ScoreManager._missRatio = 0;
 			}
 			

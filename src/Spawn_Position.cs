@@ -255,15 +255,11 @@ public class Spawn_Position : MonoBehaviour
 		// mission is.
 		if(Enemy_Stand._instantiateEnemy == 1 && check == 0)
 		{
-			Vector3 spawnPosition1 = new Vector3 (spawnValues5_7.x, spawnValues5_7.y, spawnValues5_7.z);
-			Vector3 spawnPosition2 = new Vector3 (spawnValues5_8.x, spawnValues5_8.y, spawnValues5_8.z);
-			Vector3 spawnPosition3 = new Vector3 (spawnValues5_9.x, spawnValues5_9.y, spawnValues5_9.z);
-			
 			Quaternion spawnRotation = Quaternion.identity;
 			
-			Instantiate (_runningEnemy1, spawnPosition1, spawnRotation);
-			Instantiate (_runningEnemy1, spawnPosition2, spawnRotation);
-			Instantiate (_runningEnemy1, spawnPosition3, spawnRotation);
+			Instantiate (_runningEnemy1, spawnValues5_7, spawnRotation);
+			Instantiate (_runningEnemy1, spawnValues5_8, spawnRotation);
+			Instantiate (_runningEnemy1, spawnValues5_9, spawnRotation);
 			check = 1; // Stops it executing again
 		}
 	}
@@ -279,33 +275,27 @@ public class Spawn_Position : MonoBehaviour
 		// mission 1 enemy is a single random pick.
 		for (int i = 0; i < _hazardCount; i++)
 		{
-			Vector3 spawnPosition1 = new Vector3 (spawnLevel1_1.x, spawnLevel1_1.y, spawnLevel1_1.z);
-			Vector3 spawnPosition2 = new Vector3 (spawnLevel1_2.x, spawnLevel1_2.y, spawnLevel1_2.z);
-			Vector3 spawnPosition3 = new Vector3 (spawnLevel1_3.x, spawnLevel1_3.y, spawnLevel1_3.z);
-			Vector3 spawnPosition4 = new Vector3 (spawnLevel1_4.x, spawnLevel1_4.y, spawnLevel1_4.z);
-			Vector3 spawnPosition5 = new Vector3 (spawnLevel1_5.x, spawnLevel1_5.y, spawnLevel1_5.z);
-			Vector3 spawnPosition6 = new Vector3 (spawnLevel1_6.x, spawnLevel1_6.y, spawnLevel1_6.z);
 			Quaternion spawnRotation = Quaternion.identity;
 
 			int _randomNumber = Random.Range(0, 6);
 			switch(_randomNumber) 
 			{
-				case 0:		Instantiate (_walkingEnemy1, spawnPosition1, spawnRotation);
+				case 0:		Instantiate (_walkingEnemy1, spawnLevel1_1, spawnRotation);
 							break;
 
-				case 1: 	Instantiate (_standEnemy1, spawnPosition2, spawnRotation);
+				case 1: 	Instantiate (_standEnemy1, spawnLevel1_2, spawnRotation);
 							break;
 			
-				case 2: 	Instantiate (_walkingEnemy2, spawnPosition3, spawnRotation);
+				case 2: 	Instantiate (_walkingEnemy2, spawnLevel1_3, spawnRotation);
 							break;
 
-				case 3: 	Instantiate (_standEnemy2, spawnPosition4, spawnRotation);
+				case 3: 	Instantiate (_standEnemy2, spawnLevel1_4, spawnRotation);
 							break;
 
-				case 4: 	Instantiate (_walkingEnemy2, spawnPosition5, spawnRotation);
+				case 4: 	Instantiate (_walkingEnemy2, spawnLevel1_5, spawnRotation);
 							break;
 				
-				case 5: 	Instantiate (_walkingEnemy1, spawnPosition6, spawnRotation);
+				case 5: 	Instantiate (_walkingEnemy1, spawnLevel1_6, spawnRotation);
 							break;
 			}
 
@@ -326,14 +316,6 @@ public class Spawn_Position : MonoBehaviour
 		yield return new WaitForSeconds (_startWait);
 		for (int i = 0; i < _hazardCount; i++)
 		{
-				Vector3 spawnPosition1 = new Vector3 (spawnLevel2_1.x, spawnLevel2_1.y, spawnLevel2_1.z);
-				Vector3 spawnPosition2 = new Vector3 (spawnLevel2_2.x, spawnLevel2_2.y, spawnLevel2_2.z);
-				Vector3 spawnPosition3 = new Vector3 (spawnLevel2_3.x, spawnLevel2_3.y, spawnLevel2_3.z);
-				Vector3 spawnPosition4 = new Vector3 (spawnLevel2_4.x, spawnLevel2_4.y, spawnLevel2_4.z);
-				Vector3 spawnPosition5 = new Vector3 (spawnLevel2_5.x, spawnLevel2_5.y, spawnLevel2_5.z);
-				Vector3 spawnPosition6 = new Vector3 (spawnLevel2_6.x, spawnLevel2_6.y, spawnLevel2_6.z);
-				Vector3 spawnPosition7 = new Vector3 (spawnLevel2_7.x, spawnLevel2_7.y, spawnLevel2_7.z);
-				Vector3 spawnPosition8 = new Vector3 (spawnLevel2_8.x, spawnLevel2_8.y, spawnLevel2_8.z);
 				Quaternion spawnRotation = Quaternion.identity;
 
 			// The int overload of Random.Range excludes the maximum, so this yields 0 to 3.
@@ -341,31 +323,27 @@ public class Spawn_Position : MonoBehaviour
 
 			switch(_randomNumber) 
 			{
-				case 0: 	Vector3 WalkingPosition1 = new Vector3 (spawnWalkingPosition1.x, spawnWalkingPosition1.y, spawnWalkingPosition1.z);
-							// The two walkers face opposite-ish headings, 80° and 180°. These
+				case 0: 	// The two walkers face opposite-ish headings, 80° and 180°. These
 							// rotations are shared with bystanders, so editing civilSpawnRotation2
 							// or civilSpawnRotation3 also turns civilians.
-							Instantiate (_walkingEnemy1, spawnPosition1, civilSpawnRotation2);
-							Instantiate (_walkingEnemy2, spawnPosition2, civilSpawnRotation3);
-							Instantiate (_walkingPoint, WalkingPosition1, spawnRotation);
+							Instantiate (_walkingEnemy1, spawnLevel2_1, civilSpawnRotation2);
+							Instantiate (_walkingEnemy2, spawnLevel2_2, civilSpawnRotation3);
+							Instantiate (_walkingPoint, spawnWalkingPosition1, spawnRotation);
 							break;
 
-				case 1: 	Vector3 WalkingPosition2 = new Vector3 (spawnWalkingPosition2.x, spawnWalkingPosition2.y, spawnWalkingPosition2.z);
-							Instantiate (_walkingEnemy1, spawnPosition3, civilSpawnRotation2);
-							Instantiate (_walkingEnemy2, spawnPosition4, civilSpawnRotation3);
-							Instantiate (_walkingPoint, WalkingPosition2, spawnRotation);
+				case 1: 	Instantiate (_walkingEnemy1, spawnLevel2_3, civilSpawnRotation2);
+							Instantiate (_walkingEnemy2, spawnLevel2_4, civilSpawnRotation3);
+							Instantiate (_walkingPoint, spawnWalkingPosition2, spawnRotation);
 							break;
 					
-				case 2: 	Vector3 WalkingPosition3 = new Vector3 (spawnWalkingPosition3.x, spawnWalkingPosition3.y, spawnWalkingPosition3.z);
-							Instantiate (_walkingEnemy1, spawnPosition5, civilSpawnRotation2);
-							Instantiate (_walkingEnemy2, spawnPosition6, civilSpawnRotation3);
-							Instantiate (_walkingPoint, WalkingPosition3, spawnRotation);
+				case 2: 	Instantiate (_walkingEnemy1, spawnLevel2_5, civilSpawnRotation2);
+							Instantiate (_walkingEnemy2, spawnLevel2_6, civilSpawnRotation3);
+							Instantiate (_walkingPoint, spawnWalkingPosition3, spawnRotation);
 							break;
 
-				case 3: 	Vector3 WalkingPosition4 = new Vector3 (spawnWalkingPosition4.x, spawnWalkingPosition4.y, spawnWalkingPosition4.z);
-							Instantiate (_walkingEnemy1, spawnPosition7, civilSpawnRotation2);
-							Instantiate (_walkingEnemy2, spawnPosition8, civilSpawnRotation3);
-							Instantiate (_walkingPoint, WalkingPosition4, spawnRotation);
+				case 3: 	Instantiate (_walkingEnemy1, spawnLevel2_7, civilSpawnRotation2);
+							Instantiate (_walkingEnemy2, spawnLevel2_8, civilSpawnRotation3);
+							Instantiate (_walkingPoint, spawnWalkingPosition4, spawnRotation);
 							break;
 			}
 			
@@ -383,16 +361,12 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);
 
-		Vector3 spawnPosition1_3 = new Vector3 (spawnLevel3_1.x, spawnLevel3_1.y, spawnLevel3_1.z);
-		Vector3 spawnPosition2_3 = new Vector3 (spawnLevel3_2.x, spawnLevel3_2.y, spawnLevel3_2.z);
-		Vector3 spawnPosition3_3 = new Vector3 (spawnLevel3_3.x, spawnLevel3_3.y, spawnLevel3_3.z);
-		Vector3 spawnPosition4_3 = new Vector3 (spawnLevel3_4.x, spawnLevel3_4.y, spawnLevel3_4.z);
 		Quaternion spawnRotation = Quaternion.identity;
 
-		Instantiate (_standEnemy1, spawnPosition1_3, civilSpawnRotation7);
-		Instantiate (_standEnemy2, spawnPosition2_3, spawnRotation);
-		Instantiate (_standEnemy1, spawnPosition3_3, civilSpawnRotation4);
-		Instantiate (_standEnemy2, spawnPosition4_3, spawnRotation);
+		Instantiate (_standEnemy1, spawnLevel3_1, civilSpawnRotation7);
+		Instantiate (_standEnemy2, spawnLevel3_2, spawnRotation);
+		Instantiate (_standEnemy1, spawnLevel3_3, civilSpawnRotation4);
+		Instantiate (_standEnemy2, spawnLevel3_4, spawnRotation);
 	}
 
 	/// <summary>
@@ -404,11 +378,6 @@ public class Spawn_Position : MonoBehaviour
 		yield return new WaitForSeconds (_startWait);
 		for (int i = 0; i < _hazardCount; i++)
 		{
-			Vector3 spawnPosition1_4 = new Vector3 (spawnLevel4_1.x, spawnLevel4_1.y, spawnLevel4_1.z);
-			Vector3 spawnPosition2_4 = new Vector3 (spawnLevel4_2.x, spawnLevel4_2.y, spawnLevel4_2.z);
-			Vector3 spawnPosition3_4 = new Vector3 (spawnLevel4_3.x, spawnLevel4_3.y, spawnLevel4_3.z);
-			Vector3 spawnPosition4_4 = new Vector3 (spawnLevel4_4.x, spawnLevel4_4.y, spawnLevel4_4.z);
-			
 			Quaternion spawnRotation = Quaternion.identity;
 
 			
@@ -416,16 +385,16 @@ public class Spawn_Position : MonoBehaviour
 
 			switch(_randomNumber) 
 			{
-				case 0: 	Instantiate (_runningEnemy1, spawnPosition1_4, spawnRotation);
+				case 0: 	Instantiate (_runningEnemy1, spawnLevel4_1, spawnRotation);
 							break;
 
-				case 1: 	Instantiate (_runningEnemy2, spawnPosition2_4, spawnRotation);
+				case 1: 	Instantiate (_runningEnemy2, spawnLevel4_2, spawnRotation);
 							break;
 
-				case 2: 	Instantiate (_runningEnemy1, spawnPosition3_4, spawnRotation);
+				case 2: 	Instantiate (_runningEnemy1, spawnLevel4_3, spawnRotation);
 							break;
 
-				case 3: 	Instantiate (_runningEnemy2, spawnPosition4_4, spawnRotation);
+				case 3: 	Instantiate (_runningEnemy2, spawnLevel4_4, spawnRotation);
 							break;
 			}
 			
@@ -444,21 +413,14 @@ public class Spawn_Position : MonoBehaviour
 	{
 			yield return new WaitForSeconds (_startWait);
 
-			Vector3 spawnPosition1_5 = new Vector3 (spawnValues5_1.x, spawnValues5_1.y, spawnValues5_1.z);
-			Vector3 spawnPosition2_5 = new Vector3 (spawnValues5_2.x, spawnValues5_2.y, spawnValues5_2.z);
-			Vector3 spawnPosition3_5 = new Vector3 (spawnValues5_3.x, spawnValues5_3.y, spawnValues5_3.z);
-			Vector3 spawnPosition4_5 = new Vector3 (spawnValues5_4.x, spawnValues5_4.y, spawnValues5_4.z);
-			Vector3 spawnPosition5_5 = new Vector3 (spawnValues5_5.x, spawnValues5_5.y, spawnValues5_5.z);
-			Vector3 spawnPosition6_5 = new Vector3 (spawnValues5_6.x, spawnValues5_6.y, spawnValues5_6.z);
-			
 			Quaternion spawnRotation = Quaternion.identity;
 			
-			Instantiate (_walkingEnemy2, spawnPosition1_5, spawnRotation);
-			Instantiate (_standEnemy2, spawnPosition2_5, spawnRotation);
-			Instantiate (_walkingEnemy2, spawnPosition3_5, spawnRotation);
-			Instantiate (_standEnemy1, spawnPosition4_5, spawnRotation);
-			Instantiate (_standEnemy1, spawnPosition5_5, spawnRotation);
-			Instantiate (_standEnemy1, spawnPosition6_5, spawnRotation);
+			Instantiate (_walkingEnemy2, spawnValues5_1, spawnRotation);
+			Instantiate (_standEnemy2, spawnValues5_2, spawnRotation);
+			Instantiate (_walkingEnemy2, spawnValues5_3, spawnRotation);
+			Instantiate (_standEnemy1, spawnValues5_4, spawnRotation);
+			Instantiate (_standEnemy1, spawnValues5_5, spawnRotation);
+			Instantiate (_standEnemy1, spawnValues5_6, spawnRotation);
 	}
 
 
@@ -471,11 +433,6 @@ public class Spawn_Position : MonoBehaviour
 
 		for (int i = 0; i < _hazardCount; i++)
 		{
-			Vector3 spawnPosition1_6 = new Vector3 (spawnLevel6_1.x, spawnLevel6_1.y, spawnLevel6_1.z);
-			Vector3 spawnPosition2_6 = new Vector3 (spawnLevel6_2.x, spawnLevel6_2.y, spawnLevel6_2.z);
-			Vector3 spawnPosition3_6 = new Vector3 (spawnLevel6_3.x, spawnLevel6_3.y, spawnLevel6_3.z);
-			Vector3 spawnPosition4_6 = new Vector3 (spawnLevel6_4.x, spawnLevel6_4.y, spawnLevel6_4.z);
-			
 			Quaternion spawnRotation = Quaternion.identity;
 
 			
@@ -483,16 +440,16 @@ public class Spawn_Position : MonoBehaviour
 
 			switch(_randomNumber) 
 			{
-				case 0: 	Instantiate (_standEnemy1, spawnPosition1_6, spawnRotation);
+				case 0: 	Instantiate (_standEnemy1, spawnLevel6_1, spawnRotation);
 							break;
 
-				case 1: 	Instantiate (_standEnemy2, spawnPosition2_6, spawnRotation);
+				case 1: 	Instantiate (_standEnemy2, spawnLevel6_2, spawnRotation);
 							break;
 
-				case 2: 	Instantiate (_standEnemy1, spawnPosition3_6, spawnRotation);
+				case 2: 	Instantiate (_standEnemy1, spawnLevel6_3, spawnRotation);
 							break;
 
-				case 3: 	Instantiate (_standEnemy2, spawnPosition4_6, spawnRotation);
+				case 3: 	Instantiate (_standEnemy2, spawnLevel6_4, spawnRotation);
 							break;
 			}
 			
@@ -509,24 +466,18 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);
 		
-		Vector3 civilPosition3 = new Vector3 (civil_3.x, civil_3.y, civil_3.z);
-		Instantiate (_civil1, civilPosition3, civilSpawnRotation3);
+		Instantiate (_civil1, civil_3, civilSpawnRotation3);
 		
 		
-		Vector3 BossCarSpawn = new Vector3 (_bossCarSpawnPosition.x, _bossCarSpawnPosition.y, _bossCarSpawnPosition.z);
 		Quaternion bossCarSpawnRotation = Quaternion.identity;
-		Instantiate (BossCar, BossCarSpawn, bossCarSpawnRotation);
+		Instantiate (BossCar, _bossCarSpawnPosition, bossCarSpawnRotation);
 		
 		
-		Vector3 spawnPosition1_7 = new Vector3 (spawnLevel7_1.x, spawnLevel7_1.y, spawnLevel7_1.z);
-		Vector3 spawnPosition2_7 = new Vector3 (spawnLevel7_2.x, spawnLevel7_2.y, spawnLevel7_2.z);
-		Vector3 spawnPosition3_7 = new Vector3 (spawnLevel7_3.x, spawnLevel7_3.y, spawnLevel7_3.z);
+		Instantiate (_civil1, civil_3, civilSpawnRotation3);
 		
-		Instantiate (_civil1, civilPosition3, civilSpawnRotation3);
-		
-		Instantiate (_standEnemy1, spawnPosition1_7, bossCarSpawnRotation);
-		Instantiate (_standEnemy2, spawnPosition2_7, bossCarSpawnRotation);
-		Instantiate (_standEnemy2, spawnPosition3_7, bossCarSpawnRotation);
+		Instantiate (_standEnemy1, spawnLevel7_1, bossCarSpawnRotation);
+		Instantiate (_standEnemy2, spawnLevel7_2, bossCarSpawnRotation);
+		Instantiate (_standEnemy2, spawnLevel7_3, bossCarSpawnRotation);
 	}
 
 	/// <summary>
@@ -537,20 +488,13 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);
 
-		Vector3 spawnPosition1_8 = new Vector3 (spawnLevel8_1.x, spawnLevel8_1.y, spawnLevel8_1.z);
-		Vector3 spawnPosition2_8 = new Vector3 (spawnLevel8_2.x, spawnLevel8_2.y, spawnLevel8_2.z);
-		Vector3 spawnPosition4_8 = new Vector3 (spawnLevel8_4.x, spawnLevel8_4.y, spawnLevel8_4.z);
-		Vector3 spawnPosition5_8 = new Vector3 (spawnLevel8_5.x, spawnLevel8_5.y, spawnLevel8_5.z);
-
-		Vector3 spawnPosition2_3 = new Vector3 (spawnLevel3_2.x, spawnLevel3_2.y, spawnLevel3_2.z);
-
 		Quaternion spawnRotation = Quaternion.identity;
 
-		Instantiate (_standEnemy1, spawnPosition1_8, spawnRotation);
-		Instantiate (_standEnemy1, spawnPosition2_8, spawnRotation);
-		Instantiate (_standEnemy2, spawnPosition4_8, spawnRotation);
-		Instantiate (_standEnemy2, spawnPosition5_8, spawnRotation);
-		Instantiate (_standEnemy2, spawnPosition2_3, spawnRotation);
+		Instantiate (_standEnemy1, spawnLevel8_1, spawnRotation);
+		Instantiate (_standEnemy1, spawnLevel8_2, spawnRotation);
+		Instantiate (_standEnemy2, spawnLevel8_4, spawnRotation);
+		Instantiate (_standEnemy2, spawnLevel8_5, spawnRotation);
+		Instantiate (_standEnemy2, spawnLevel3_2, spawnRotation);
 	}
 	
 
@@ -562,20 +506,14 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);
 		
-		Vector3 spawnPosition1_9 = new Vector3 (spawnLevel9_1.x, spawnLevel9_1.y, spawnLevel9_1.z);
-		Vector3 spawnPosition2_9 = new Vector3 (spawnLevel9_2.x, spawnLevel9_2.y, spawnLevel9_2.z);
-		Vector3 spawnPosition3_9 = new Vector3 (spawnLevel9_3.x, spawnLevel9_3.y, spawnLevel9_3.z);
-		Vector3 spawnPosition4_9 = new Vector3 (spawnLevel9_4.x, spawnLevel9_4.y, spawnLevel9_4.z);
-		Vector3 spawnPosition5_9 = new Vector3 (spawnLevel9_5.x, spawnLevel9_5.y, spawnLevel9_5.z);
-
 		Quaternion spawnRotation = Quaternion.identity;
 		
-		Instantiate (_standEnemy1, spawnPosition1_9, spawnRotation);
-		Instantiate (_standEnemy2, spawnPosition2_9, civilSpawnRotation7);
-		Instantiate (_standEnemy2, spawnPosition3_9, civilSpawnRotation2);
+		Instantiate (_standEnemy1, spawnLevel9_1, spawnRotation);
+		Instantiate (_standEnemy2, spawnLevel9_2, civilSpawnRotation7);
+		Instantiate (_standEnemy2, spawnLevel9_3, civilSpawnRotation2);
 
-		Instantiate (_boss2, spawnPosition4_9, spawnRotation);
-		Instantiate (_boss2, spawnPosition5_9, spawnRotation);
+		Instantiate (_boss2, spawnLevel9_4, spawnRotation);
+		Instantiate (_boss2, spawnLevel9_5, spawnRotation);
 
 	}
 
@@ -584,12 +522,6 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);
 		
-		Vector3 spawnPosition1_10 = new Vector3 (spawnLevel10_1.x, spawnLevel10_1.y, spawnLevel10_1.z);
-		Vector3 spawnPosition2_10 = new Vector3 (spawnLevel10_2.x, spawnLevel10_2.y, spawnLevel10_2.z);
-		Vector3 spawnPosition3_10 = new Vector3 (spawnLevel10_3.x, spawnLevel10_3.y, spawnLevel10_3.z);
-		Vector3 spawnPosition4_10 = new Vector3 (spawnLevel10_4.x, spawnLevel10_4.y, spawnLevel10_4.z);
-		Vector3 spawnPosition5_10 = new Vector3 (spawnLevel10_5.x, spawnLevel10_5.y, spawnLevel10_5.z);
-		
 		Quaternion spawnRotation = Quaternion.identity;
 
 
@@ -597,34 +529,34 @@ public class Spawn_Position : MonoBehaviour
 		
 		switch(_randomNumber) 
 		{
-			case 0 : 	Instantiate (_standEnemy1, spawnPosition1_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition2_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition3_10, spawnRotation);
+			case 0 : 	Instantiate (_standEnemy1, spawnLevel10_1, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_2, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_3, spawnRotation);
 
-						Instantiate (_standEnemy1, spawnPosition4_10, spawnRotation);
-						Instantiate (_standEnemy1, spawnPosition5_10, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_4, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_5, spawnRotation);
 						break;
 
-			case 1 : 	Instantiate (_standEnemy1, spawnPosition1_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition2_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition3_10, spawnRotation);
-						Instantiate (_standEnemy1, spawnPosition4_10, spawnRotation);
-						Instantiate (_standEnemy1, spawnPosition5_10, spawnRotation);
+			case 1 : 	Instantiate (_standEnemy1, spawnLevel10_1, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_2, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_3, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_4, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_5, spawnRotation);
 						break;
 			
-			case 2 : 	Instantiate (_standEnemy1, spawnPosition1_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition2_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition3_10, spawnRotation);
+			case 2 : 	Instantiate (_standEnemy1, spawnLevel10_1, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_2, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_3, spawnRotation);
 						
-						Instantiate (_standEnemy1, spawnPosition4_10, spawnRotation);
-						Instantiate (_standEnemy1, spawnPosition5_10, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_4, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_5, spawnRotation);
 						break;
 
-			case 3 :	Instantiate (_standEnemy1, spawnPosition1_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition2_10, spawnRotation);
-						Instantiate (_standEnemy2, spawnPosition3_10, spawnRotation);
-						Instantiate (_standEnemy1, spawnPosition4_10, spawnRotation);
-						Instantiate (_standEnemy1, spawnPosition5_10, spawnRotation);
+			case 3 :	Instantiate (_standEnemy1, spawnLevel10_1, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_2, spawnRotation);
+						Instantiate (_standEnemy2, spawnLevel10_3, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_4, spawnRotation);
+						Instantiate (_standEnemy1, spawnLevel10_5, spawnRotation);
 						break;
 		}
 	}
@@ -632,80 +564,64 @@ public class Spawn_Position : MonoBehaviour
 
 	/// <summary>
 	/// This picks one of six fixed bystander layouts, from 0 to 5, and spawns five or six civilians
-	/// in one frame. civil_4, civil_13, civil_14 and Office are never read here. civilPosition13 is
-	/// taken from civil_15 despite its name.
+	/// in one frame. civil_4, civil_13, civil_14 and Office are never read here.
 	/// </summary>
 	IEnumerator SpawnCivilians()
 	{
 		yield return new WaitForSeconds (_startWait);		 	
 		
-		Vector3 civilPosition1 = new Vector3 (Oldman.x, Oldman.y, Oldman.z);
-		Vector3 civilPosition2 = new Vector3 (ManStanding.x, ManStanding.y, ManStanding.z);
-		Vector3 civilPosition3 = new Vector3 (civil_3.x, civil_3.y, civil_3.z);
-		Vector3 civilPosition4 = new Vector3 (Boy.x, Boy.y, Boy.z);
-		Vector3 civilPosition5 = new Vector3 (civil_5.x, civil_5.y, civil_5.z);
-		Vector3 civilPosition6 = new Vector3 (civil_6.x, civil_6.y, civil_6.z);
-		Vector3 civilPosition7 = new Vector3 (civil_7.x, civil_7.y, civil_7.z);
-		Vector3 civilPosition8 = new Vector3 (civil_8.x, civil_8.y, civil_8.z);
-		Vector3 civilPosition9 = new Vector3 (civil_9.x, civil_9.y, civil_9.z);
-		Vector3 civilPosition10 = new Vector3 (civil_10.x, civil_10.y, civil_10.z);
-		Vector3 civilPosition11 = new Vector3 (civil_11.x, civil_11.y, civil_11.z);
-		Vector3 civilPosition12 = new Vector3 (civil_12.x, civil_12.y, civil_12.z);
-		Vector3 civilPosition13 = new Vector3 (civil_15.x, civil_15.y, civil_15.z);
-		Vector3 civilPosition16 = new Vector3 (civil_16.x, civil_16.y, civil_16.z);
-
 		// The upper bound is exclusive, so all six cases, 0 to 5, can be chosen.
 		int _randomNumber = Random.Range(0, 6);
 
 		switch(_randomNumber) 
 		{
-			case 0 : 	Instantiate (_civil7, civilPosition1, civilSpawnRotation);
-						Instantiate (_civil5, civilPosition2, civilSpawnRotation6);
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
-						Instantiate (_civil2, civilPosition7, civilSpawnRotation8);
-						Instantiate (_civil1, civilPosition5, civilSpawnRotation7);
-						Instantiate (_civil5, civilPosition13, civilSpawnRotation12);
+			case 0 : 	Instantiate (_civil7, Oldman, civilSpawnRotation);
+						Instantiate (_civil5, ManStanding, civilSpawnRotation6);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
+						Instantiate (_civil2, civil_7, civilSpawnRotation8);
+						Instantiate (_civil1, civil_5, civilSpawnRotation7);
+						Instantiate (_civil5, civil_15, civilSpawnRotation12);
 						break;
 
-			case 1 : 	Instantiate (_civil1, civilPosition3, civilSpawnRotation3);
-						Instantiate (_civil4, civilPosition4, civilSpawnRotation11);
-						Instantiate (_civil1, civilPosition5, civilSpawnRotation7);
-						Instantiate (_civil5, civilPosition13, civilSpawnRotation12);
-						Instantiate (_civil2, civilPosition9, civilSpawnRotation3);
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
+			case 1 : 	Instantiate (_civil1, civil_3, civilSpawnRotation3);
+						Instantiate (_civil4, Boy, civilSpawnRotation11);
+						Instantiate (_civil1, civil_5, civilSpawnRotation7);
+						Instantiate (_civil5, civil_15, civilSpawnRotation12);
+						Instantiate (_civil2, civil_9, civilSpawnRotation3);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
 						break;
 			
-			case 2 : 	Instantiate (_civil2, civilPosition7, civilSpawnRotation8);
-						Instantiate (_civil3, civilPosition11, civilSpawnRotation10);
-						Instantiate (_civil2, civilPosition8, civilSpawnRotation);
+			case 2 : 	Instantiate (_civil2, civil_7, civilSpawnRotation8);
+						Instantiate (_civil3, civil_11, civilSpawnRotation10);
+						Instantiate (_civil2, civil_8, civilSpawnRotation);
 
-						Instantiate (_civil1, civilPosition2, civilSpawnRotation6);
-						Instantiate (_civil1, civilPosition5, civilSpawnRotation7);
-						Instantiate (_civil5, civilPosition13, civilSpawnRotation12);
+						Instantiate (_civil1, ManStanding, civilSpawnRotation6);
+						Instantiate (_civil1, civil_5, civilSpawnRotation7);
+						Instantiate (_civil5, civil_15, civilSpawnRotation12);
 						break;
 
-			case 3 : 	Instantiate (_civil1, civilPosition3, civilSpawnRotation3);
-						Instantiate (_civil4, civilPosition4, civilSpawnRotation11);
-						Instantiate (_civil3, civilPosition12, civilSpawnRotation);
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
+			case 3 : 	Instantiate (_civil1, civil_3, civilSpawnRotation3);
+						Instantiate (_civil4, Boy, civilSpawnRotation11);
+						Instantiate (_civil3, civil_12, civilSpawnRotation);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
 
-						Instantiate (_civil2, civilPosition7, civilSpawnRotation8);
+						Instantiate (_civil2, civil_7, civilSpawnRotation8);
 			break;
 
-			case 4 :	Instantiate (_civil2, civilPosition9, civilSpawnRotation3);
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
-						Instantiate (_civil7, civilPosition1, civilSpawnRotation5);
-						Instantiate (_civil1, civilPosition3, civilSpawnRotation3);
-						Instantiate (_civil6, civilPosition16, civilSpawnRotation);
+			case 4 :	Instantiate (_civil2, civil_9, civilSpawnRotation3);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
+						Instantiate (_civil7, Oldman, civilSpawnRotation5);
+						Instantiate (_civil1, civil_3, civilSpawnRotation3);
+						Instantiate (_civil6, civil_16, civilSpawnRotation);
 			break;
 
-			case 5 : 	Instantiate (_civil1, civilPosition3, civilSpawnRotation3);
-						Instantiate (_civil2, civilPosition8, civilSpawnRotation);
+			case 5 : 	Instantiate (_civil1, civil_3, civilSpawnRotation3);
+						Instantiate (_civil2, civil_8, civilSpawnRotation);
 
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
 
-						Instantiate (_civil3, civilPosition11, civilSpawnRotation10);
-						Instantiate (_civil5, civilPosition12, civilSpawnRotation12);
+						Instantiate (_civil3, civil_11, civilSpawnRotation10);
+						Instantiate (_civil5, civil_12, civilSpawnRotation12);
 			break;
 		}
 	}
@@ -717,49 +633,33 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);		 	
 		
-		Vector3 civilPosition4 = new Vector3 (Boy.x, Boy.y, Boy.z);
-		Vector3 civilPosition5 = new Vector3 (civil_5.x, civil_5.y, civil_5.z);
-		Vector3 civilPosition6 = new Vector3 (civil_6.x, civil_6.y, civil_6.z);
-		Vector3 civilPosition7 = new Vector3 (civil_7.x, civil_7.y, civil_7.z);
-		Vector3 civilPosition8 = new Vector3 (civil_8.x, civil_8.y, civil_8.z);
-		Vector3 civilPosition9 = new Vector3 (civil_9.x, civil_9.y, civil_9.z);
-		Vector3 civilPosition10 = new Vector3 (civil_10.x, civil_10.y, civil_10.z);
-		Vector3 civilPosition11 = new Vector3 (civil_11.x, civil_11.y, civil_11.z);
-		Vector3 civilPosition12 = new Vector3 (civil_12.x, civil_12.y, civil_12.z);
-		Vector3 civilPosition13 = new Vector3 (civil_13.x, civil_13.y, civil_13.z);
-		Vector3 civilPosition14 = new Vector3 (civil_14.x, civil_14.y, civil_14.z);
-		Vector3 civilPosition16 = new Vector3 (civil_16.x, civil_16.y, civil_16.z);
-		Vector3 civilPosition1 = new Vector3 (Oldman.x, Oldman.y, Oldman.z);
-		Vector3 civilPosition2 = new Vector3 (ManStanding.x, ManStanding.y, ManStanding.z);
-
-
 		// The upper bound is exclusive, so this yields 0, 1 or 2, and each case can occur.
 		int _randomNumber = Random.Range(0, 3);
 		switch(_randomNumber) 
 		{			
-			case 0 : 	Instantiate (_civil7, civilPosition1, civilSpawnRotation);
-						Instantiate (_civil5, civilPosition2, civilSpawnRotation6);
-						Instantiate (_civil4, civilPosition4, civilSpawnRotation11);
-						Instantiate (_civil2, civilPosition9, civilSpawnRotation3);
-						Instantiate (_civil6, civilPosition16, civilSpawnRotation);
+			case 0 : 	Instantiate (_civil7, Oldman, civilSpawnRotation);
+						Instantiate (_civil5, ManStanding, civilSpawnRotation6);
+						Instantiate (_civil4, Boy, civilSpawnRotation11);
+						Instantiate (_civil2, civil_9, civilSpawnRotation3);
+						Instantiate (_civil6, civil_16, civilSpawnRotation);
 			break;
 
-			case 1 : 	Instantiate (_civil7, civilPosition1, civilSpawnRotation);
-						Instantiate (_civil5, civilPosition2, civilSpawnRotation6);
-						Instantiate (_civil3, civilPosition12, civilSpawnRotation);
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
-						Instantiate (_civil2, civilPosition7, civilSpawnRotation8);
-						Instantiate (_civil6, civilPosition16, civilSpawnRotation);
+			case 1 : 	Instantiate (_civil7, Oldman, civilSpawnRotation);
+						Instantiate (_civil5, ManStanding, civilSpawnRotation6);
+						Instantiate (_civil3, civil_12, civilSpawnRotation);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
+						Instantiate (_civil2, civil_7, civilSpawnRotation8);
+						Instantiate (_civil6, civil_16, civilSpawnRotation);
 			break;
 
-			case 2 : 	Instantiate (_civil1, civilPosition5, civilSpawnRotation7);
-						Instantiate (_civil2, civilPosition8, civilSpawnRotation);
+			case 2 : 	Instantiate (_civil1, civil_5, civilSpawnRotation7);
+						Instantiate (_civil2, civil_8, civilSpawnRotation);
 						
-						Instantiate (_civil4, civilPosition4, civilSpawnRotation11);
+						Instantiate (_civil4, Boy, civilSpawnRotation11);
 
-						Instantiate (_civil2, civilPosition6, civilSpawnRotation9);
-						Instantiate (_civil3, civilPosition11, civilSpawnRotation10);
-						Instantiate (_civil6, civilPosition16, civilSpawnRotation);
+						Instantiate (_civil2, civil_6, civilSpawnRotation9);
+						Instantiate (_civil3, civil_11, civilSpawnRotation10);
+						Instantiate (_civil6, civil_16, civilSpawnRotation);
 			break;
 		}
 	}
@@ -773,26 +673,17 @@ public class Spawn_Position : MonoBehaviour
 	{
 		yield return new WaitForSeconds (_startWait);		 	
 		
-		Vector3 civilPosition1 = new Vector3 (Oldman.x, Oldman.y, Oldman.z);
-		Vector3 civilPosition2 = new Vector3 (ManStanding.x, ManStanding.y, ManStanding.z);
-		Vector3 civilPosition5 = new Vector3 (civil_5.x, civil_5.y, civil_5.z);
-		Vector3 civilPosition13 = new Vector3 (civil_13.x, civil_13.y, civil_13.z);
-		Vector3 civilPosition14 = new Vector3 (civil_14.x, civil_14.y, civil_14.z);
-		Vector3 civilPosition16 = new Vector3 (civil_16.x, civil_16.y, civil_16.z);
-		Vector3 civilPosition7 = new Vector3 (civil_7.x, civil_7.y, civil_7.z);
-
-
 		// With the exclusive upper bound, the only possible value is 0.
 		int _randomNumber = Random.Range(0, 1);
 
 		switch(_randomNumber) 
 		{
-			case 0: Instantiate (_civil6, civilPosition16, civilSpawnRotation);
-					Instantiate (_civil7, civilPosition1, civilSpawnRotation);
-					Instantiate (_civil5, civilPosition2, civilSpawnRotation6);
+			case 0: Instantiate (_civil6, civil_16, civilSpawnRotation);
+					Instantiate (_civil7, Oldman, civilSpawnRotation);
+					Instantiate (_civil5, ManStanding, civilSpawnRotation6);
 
-					Instantiate (_civil1, civilPosition5, civilSpawnRotation7);
-					Instantiate (_civil2, civilPosition7, civilSpawnRotation8);
+					Instantiate (_civil1, civil_5, civilSpawnRotation7);
+					Instantiate (_civil2, civil_7, civilSpawnRotation8);
 			break;
 		}
 	}
