@@ -284,7 +284,6 @@ public class GUIController : MonoBehaviour {
 		shopUI.SetActive (false);
 		BloodSplash.SetActive (true);
 		
-		//score design completed=========== accuracy hitRatio Score calc
 		ScoreManager.Score = 0;
 		Hit_Head._headShot = 0;
 		Hit_Head._bossKillsHead = 0;
@@ -403,7 +402,6 @@ public class GUIController : MonoBehaviour {
 		shopUI.SetActive (false);
 		BloodSplash.SetActive (true);
 		
-		//score design completed=========== accuracy hitRatio Score calc
 		ScoreManager.Score = 0;
 		Hit_Head._headShot = 0;
 		Hit_Head._bossKillsHead = 0;
